@@ -20,7 +20,7 @@ stub=$!
 stop=("kill $stub" "${stop[@]}")
 until (exec 3<>/dev/tcp/127.0.0.1/"$port") 2>/dev/null; do kill -0 $stub; sleep 0.2; done
 case "$1" in
-    test) dotnet test tests/Component.Tests ;;
+    test) shift; dotnet test tests/Component.Tests "$@" ;;
     example) dotnet build example -v q -nologo -o example/bin/run && mono example/bin/run/Example.exe ;;
     *) echo "usage: $0 test|example" >&2; exit 2 ;;
 esac
