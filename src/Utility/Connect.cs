@@ -14,18 +14,11 @@ namespace Utility
 {
     public class Connect
     {
+        static readonly string ConnectionString = ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
         SqlConnection ObjCon = new SqlConnection(ConnectionString);
 
         public Connect()
         {
-        }
-
-        static string ConnectionString
-        {
-            get
-            {
-                return ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
-            }
         }
 
         // Command on the shared connection, opened when it is closed
