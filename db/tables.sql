@@ -24,6 +24,110 @@ CREATE TABLE "UserType" (
 
 
 -- Site content (banners, CMS pages, client logos, team, testimonials, gallery, subscriptions)
+CREATE TABLE "BannerData" (
+    "BannerID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "BannerType" text NOT NULL DEFAULT '',
+    "BannerTitle" text NOT NULL DEFAULT '',
+    "BannerImage" text NOT NULL DEFAULT '',
+    "BannerImage1" text NOT NULL DEFAULT '',
+    "BannerSmallDecription" text NOT NULL DEFAULT '',
+    "BannerLink" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "UpdatedBy" text NOT NULL DEFAULT ''
+);
+
+CREATE TABLE "CMSData" (
+    "CMSID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "CMSTitle" text NOT NULL DEFAULT '',
+    "CMSTitleURL" text NOT NULL DEFAULT '',
+    "SmallImg" text NOT NULL DEFAULT '',
+    "LargeImg" text NOT NULL DEFAULT '',
+    "SmallDescription" text NOT NULL DEFAULT '',
+    "Descriptions" text NOT NULL DEFAULT '',
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "DisplyaOnHome" int NOT NULL DEFAULT 0,
+    "MetaTitle" text NOT NULL DEFAULT '',
+    "MetaKeywords" text NOT NULL DEFAULT '',
+    "MetaDescriptions" text NOT NULL DEFAULT '',
+    "MetaSchema" text NOT NULL DEFAULT '',
+    "Banner1Heading" text NOT NULL DEFAULT '',
+    "Banner1Punchline" text NOT NULL DEFAULT '',
+    "Banner2Heading" text NOT NULL DEFAULT '',
+    "Banner2Punchline" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT '',
+    "UpdatedOn" timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE "ClientLogo" (
+    "ClientLogoID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "ClientLogoName" text NOT NULL DEFAULT '',
+    "ClientLogoNameURL" text NOT NULL DEFAULT '',
+    "ClientLogoImages" text NOT NULL DEFAULT '',
+    "ClientDescriptions" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "DisplayOnHome" int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE "TeamData" (
+    "TeamID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "TeamName" text NOT NULL DEFAULT '',
+    "TeamNameURL" text NOT NULL DEFAULT '',
+    "TeamImages" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "DisplayOnHome" int NOT NULL DEFAULT 0,
+    "TeamType" text NOT NULL DEFAULT '',
+    "TeamLinkedInLink" text NOT NULL DEFAULT '',
+    "TeamTwitterLink" text NOT NULL DEFAULT '',
+    "TeamMessage" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT ''
+);
+
+CREATE TABLE "TestimonialData" (
+    "TestimonialID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "TestimonialName" text NOT NULL DEFAULT '',
+    "TestimonialNameURL" text NOT NULL DEFAULT '',
+    "TestimonialImages" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "DisplayOnHome" int NOT NULL DEFAULT 0,
+    "DisplayOnConferences" int NOT NULL DEFAULT 0,
+    "TestimonialPunchline" text NOT NULL DEFAULT '',
+    "TestimonialVideo" text NOT NULL DEFAULT '',
+    "TestimonialMessage" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT ''
+);
+
+CREATE TABLE "GalleryCategory" (
+    "GalleryCategoryID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "GalleryCategoryName" text NOT NULL DEFAULT '',
+    "GalleryCategoryNameURL" text NOT NULL DEFAULT '',
+    "GalleryCategoryImages" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "UpdatedBy" text NOT NULL DEFAULT ''
+);
+
+CREATE TABLE "GalleryData" (
+    "GalleryID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "GalleryCategoryID" int NOT NULL DEFAULT 0,
+    "GalleryName" text NOT NULL DEFAULT '',
+    "GalleryNameURL" text NOT NULL DEFAULT '',
+    "GalleryImage" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "DisplayForUserOrPublic" int NOT NULL DEFAULT 0,
+    "UpdatedBy" text NOT NULL DEFAULT ''
+);
+
+CREATE TABLE "Subscribe" (
+    "SubscribeID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "EmailID" text NOT NULL DEFAULT '',
+    "PostedDate" timestamp NOT NULL DEFAULT now()
+);
 
 
 -- Papers (user types above; analysis and opinion papers, conclusion papers)
