@@ -134,6 +134,149 @@ CREATE TABLE "Subscribe" (
 
 
 -- Events and media (conferences, workshops, forum sessions, podcasts, videos)
+CREATE TABLE "ConferenceCategory" (
+    "ConferenceCategoryID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "ConferenceCategoryName" text NOT NULL DEFAULT '',
+    "ConferenceCategoryNameURL" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "MetaTitle" text NOT NULL DEFAULT '',
+    "MetaKeywords" text NOT NULL DEFAULT '',
+    "MetaDescriptions" text NOT NULL DEFAULT '',
+    "MetaSchema" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT '',
+    "UpdatedOn" timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE "ConferenceData" (
+    "ConferenceID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "ConferenceCategoryID" int NOT NULL DEFAULT 0,
+    "ConferenceTitle" text NOT NULL DEFAULT '',
+    "ConferenceTitleURL" text NOT NULL DEFAULT '',
+    "SmallImg" text NOT NULL DEFAULT '',
+    "LargeImg" text NOT NULL DEFAULT '',
+    "SmallDescription" text NOT NULL DEFAULT '',
+    "Descriptions" text NOT NULL DEFAULT '',
+    "ConferencePrice" int NOT NULL DEFAULT 0,
+    "ConferencePriceForMember" int NOT NULL DEFAULT 0,
+    "ConferenceTableOfContents" text NOT NULL DEFAULT '',
+    "ConferenceBrochure" text NOT NULL DEFAULT '',
+    "ThirdPartyLink" text NOT NULL DEFAULT '',
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "DisplayForUserOrPublic" int NOT NULL DEFAULT 0,
+    "PostedDate" timestamp NOT NULL DEFAULT now(),
+    "MetaTitle" text NOT NULL DEFAULT '',
+    "MetaKeywords" text NOT NULL DEFAULT '',
+    "MetaDescriptions" text NOT NULL DEFAULT '',
+    "MetaSchema" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT '',
+    "UpdatedOn" timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE "WorkshopCategory" (
+    "WorkshopCategoryID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "WorkshopCategoryName" text NOT NULL DEFAULT '',
+    "WorkshopCategoryNameURL" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "MetaTitle" text NOT NULL DEFAULT '',
+    "MetaKeywords" text NOT NULL DEFAULT '',
+    "MetaDescriptions" text NOT NULL DEFAULT '',
+    "MetaSchema" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT '',
+    "UpdatedOn" timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE "WorkshopData" (
+    "WorkshopID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "WorkshopCategoryID" int NOT NULL DEFAULT 0,
+    "WorkshopTitle" text NOT NULL DEFAULT '',
+    "WorkshopTitleURL" text NOT NULL DEFAULT '',
+    "SmallImg" text NOT NULL DEFAULT '',
+    "LargeImg" text NOT NULL DEFAULT '',
+    "SmallDescription" text NOT NULL DEFAULT '',
+    "Descriptions" text NOT NULL DEFAULT '',
+    "WorkshopPrice" int NOT NULL DEFAULT 0,
+    "WorkshopPriceForMember" int NOT NULL DEFAULT 0,
+    "WorkshopTableOfContents" text NOT NULL DEFAULT '',
+    "WorkshopBrochure" text NOT NULL DEFAULT '',
+    "ThirdPartyLink" text NOT NULL DEFAULT '',
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "DisplayForUserOrPublic" int NOT NULL DEFAULT 0,
+    "PostedDate" timestamp NOT NULL DEFAULT now(),
+    "MetaTitle" text NOT NULL DEFAULT '',
+    "MetaKeywords" text NOT NULL DEFAULT '',
+    "MetaDescriptions" text NOT NULL DEFAULT '',
+    "MetaSchema" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT '',
+    "UpdatedOn" timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE "ForumSessions" (
+    "ForumSessionsID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "ForumSessionsTitle" text NOT NULL DEFAULT '',
+    "ForumSessionsTitleUrl" text NOT NULL DEFAULT '',
+    "ForumSessionsType" text NOT NULL DEFAULT '',
+    "LargeImage" text NOT NULL DEFAULT '',
+    "SmallImg" text NOT NULL DEFAULT '',
+    "ForumSessionsSmallDescription" text NOT NULL DEFAULT '',
+    "ForumSessionsDescription" text NOT NULL DEFAULT '',
+    "ForumSessionsDate" timestamp NOT NULL DEFAULT now(),
+    "ForumSessionsTime" text NOT NULL DEFAULT '',
+    "ForumSessionsSpeaker" text NOT NULL DEFAULT '',
+    "ForumSessionsLocation" text NOT NULL DEFAULT '',
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "DisplayOnHome" int NOT NULL DEFAULT 0,
+    "DisplayForUserOrPublic" int NOT NULL DEFAULT 0,
+    "MetaTitle" text NOT NULL DEFAULT '',
+    "MetaKeywords" text NOT NULL DEFAULT '',
+    "MetaDescriptions" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT ''
+);
+
+CREATE TABLE "Podcast" (
+    "PodcastID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "PodcastContentID" int NOT NULL DEFAULT 0,
+    "PodcastName" text NOT NULL DEFAULT '',
+    "PodcastNameURL" text NOT NULL DEFAULT '',
+    "PodcastImages" text NOT NULL DEFAULT '',
+    "PodcastAudioLink" text NOT NULL DEFAULT '',
+    "PodcastDescription" text NOT NULL DEFAULT '',
+    "PodcastPunchLine" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "DisplayOnHome" int NOT NULL DEFAULT 0,
+    "DisplayForUserOrPublic" int NOT NULL DEFAULT 0,
+    "PostedDate" timestamp NOT NULL DEFAULT now(),
+    "UpdatedBy" text NOT NULL DEFAULT ''
+);
+
+CREATE TABLE "PodcastUserType" (
+    "PodcastUserTypeID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "PodcastID" int NOT NULL DEFAULT 0,
+    "UserTypeID" int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE "Video" (
+    "VideoID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "VideoContentID" int NOT NULL DEFAULT 0,
+    "VideoName" text NOT NULL DEFAULT '',
+    "VideoNameURL" text NOT NULL DEFAULT '',
+    "video_content" text NOT NULL DEFAULT '',
+    "VideoLink" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "DisplayForUserOrPublic" int NOT NULL DEFAULT 0,
+    "PostedDate" timestamp NOT NULL DEFAULT now(),
+    "UpdatedBy" text NOT NULL DEFAULT ''
+);
+
+CREATE TABLE "VideoUserType" (
+    "VideoUserTypeID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "VideoID" int NOT NULL DEFAULT 0,
+    "UserTypeID" int NOT NULL DEFAULT 0
+);
 
 
 -- Shop and customers (reports, customers, orders, wish lists)
