@@ -289,7 +289,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ClientLogo", ParaMeters);
+            return ObjSql.GetDsetProc("Mst_Sp_Video", ParaMeters);
         }
 
         // To get the VideoData rec. by VideoID
@@ -342,13 +342,13 @@ namespace Component
 		// To update existing record
 		public int UpdateVideoByID()
 		{
-			System.Data.SqlClient.SqlParameter[] ParaMeters = new System.Data.SqlClient.SqlParameter[8];
+			System.Data.SqlClient.SqlParameter[] ParaMeters = new System.Data.SqlClient.SqlParameter[9];
 			try
 			{
 				ParaMeters[0] = new System.Data.SqlClient.SqlParameter("@Action","UpdateVideoByID");
 				ParaMeters[1]  = new System.Data.SqlClient.SqlParameter("@VideoName", VideoName);
                 ParaMeters[2] = new System.Data.SqlClient.SqlParameter("@VideoNameURL", VideoNameURL);
-                ParaMeters[2] = new System.Data.SqlClient.SqlParameter("@video_content", video_content);
+                ParaMeters[8] = new System.Data.SqlClient.SqlParameter("@video_content", video_content);
                 ParaMeters[3] = new System.Data.SqlClient.SqlParameter("@VideoLink", VideoLink);
                 ParaMeters[4]  = new System.Data.SqlClient.SqlParameter("@DisplayOrder", DisplayOrder);
 				ParaMeters[5]  = new System.Data.SqlClient.SqlParameter("@ActiveStatus", ActiveStatus);
