@@ -27,6 +27,90 @@ CREATE TABLE "UserType" (
 
 
 -- Papers (user types above; analysis and opinion papers, conclusion papers)
+CREATE TABLE "AnalysisAndOpinionPaperCategory" (
+    "AnalysisAndOpinionPaperCategoryID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "AnalysisAndOpinionPaperCategoryName" text NOT NULL DEFAULT '',
+    "AnalysisAndOpinionPaperCategoryNameURL" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "MetaTitle" text NOT NULL DEFAULT '',
+    "MetaKeywords" text NOT NULL DEFAULT '',
+    "MetaDescriptions" text NOT NULL DEFAULT '',
+    "MetaSchema" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT '',
+    "UpdatedOn" timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE "AnalysisAndOpinionPaperData" (
+    "AnalysisAndOpinionPaperID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "AnalysisAndOpinionPaperCategoryID" int NOT NULL DEFAULT 0,
+    "AnalysisAndOpinionPaperContentID" int NOT NULL DEFAULT 0,
+    "AnalysisAndOpinionPaperTitle" text NOT NULL DEFAULT '',
+    "AnalysisAndOpinionPaperTitleURL" text NOT NULL DEFAULT '',
+    "SmallImg" text NOT NULL DEFAULT '',
+    "LargeImg" text NOT NULL DEFAULT '',
+    "SmallDescription" text NOT NULL DEFAULT '',
+    "Descriptions" text NOT NULL DEFAULT '',
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "PostedDate" timestamp NOT NULL DEFAULT now(),
+    "DisplayOnHome" int NOT NULL DEFAULT 0,
+    "DisplayForUserOrPublic" int NOT NULL DEFAULT 0,
+    "MetaTitle" text NOT NULL DEFAULT '',
+    "MetaKeywords" text NOT NULL DEFAULT '',
+    "MetaDescriptions" text NOT NULL DEFAULT '',
+    "MetaSchema" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT '',
+    "UpdatedOn" timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE "AnalysisAndOpinionPaperUserType" (
+    "AnalysisAndOpinionPaperUserTypeID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "AnalysisAndOpinionPaperID" int NOT NULL DEFAULT 0,
+    "UserTypeID" int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE "ConclusionPaperCategory" (
+    "ConclusionPaperCategoryID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "ConclusionPaperCategoryName" text NOT NULL DEFAULT '',
+    "ConclusionPaperCategoryNameURL" text NOT NULL DEFAULT '',
+    "DisplayOrder" int NOT NULL DEFAULT 0,
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "MetaTitle" text NOT NULL DEFAULT '',
+    "MetaKeywords" text NOT NULL DEFAULT '',
+    "MetaDescriptions" text NOT NULL DEFAULT '',
+    "MetaSchema" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT '',
+    "UpdatedOn" timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE "ConclusionPaperData" (
+    "ConclusionPaperID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "ConclusionPaperCategoryID" int NOT NULL DEFAULT 0,
+    "ConclusionPaperContentID" int NOT NULL DEFAULT 0,
+    "ConclusionPaperTitle" text NOT NULL DEFAULT '',
+    "ConclusionPaperTitleURL" text NOT NULL DEFAULT '',
+    "SmallImg" text NOT NULL DEFAULT '',
+    "LargeImg" text NOT NULL DEFAULT '',
+    "SmallDescription" text NOT NULL DEFAULT '',
+    "Descriptions" text NOT NULL DEFAULT '',
+    "ActiveStatus" int NOT NULL DEFAULT 0,
+    "PostedDate" timestamp NOT NULL DEFAULT now(),
+    "DisplayForUserOrPublic" int NOT NULL DEFAULT 0,
+    "VideoLink" text NOT NULL DEFAULT '',
+    "Isvideoupload" int NOT NULL DEFAULT 0,
+    "MetaTitle" text NOT NULL DEFAULT '',
+    "MetaKeywords" text NOT NULL DEFAULT '',
+    "MetaDescriptions" text NOT NULL DEFAULT '',
+    "MetaSchema" text NOT NULL DEFAULT '',
+    "UpdatedBy" text NOT NULL DEFAULT '',
+    "UpdatedOn" timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE "ConclusionPaperUserType" (
+    "ConclusionPaperUserTypeID" int GENERATED ALWAYS AS IDENTITY PRIMARY KEY,
+    "ConclusionPaperID" int NOT NULL DEFAULT 0,
+    "UserTypeID" int NOT NULL DEFAULT 0
+);
 
 
 -- Events and media (conferences, workshops, forum sessions, podcasts, videos)
