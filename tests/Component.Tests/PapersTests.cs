@@ -382,5 +382,198 @@ namespace Component.Tests
             Assert.Equal(2, Link.DeleteConclusionPaperUserTypeDataByConclusionPaperID());
             Assert.Empty(Read(Link.SelectConclusionPaperUserTypeDataByConclusionPaperID()));
         }
+
+        [Fact]
+        public void AdminGridsFilterByNameInAnyCaseAndFollowDisplayOrder()
+        {
+            string Name = Unique("Order");
+            new UserType { UserTypeName = Name + " Zeta", DisplayOrder = 2 }.SaveNewUserType();
+            new UserType { UserTypeName = Name + " alpha", DisplayOrder = 1 }.SaveNewUserType();
+            var Grid = new GridView();
+            new UserType { UserTypeName = Name.ToUpper() }.SelectAllUserType(Grid);
+            Assert.Equal(new object[] { Name + " alpha", Name + " Zeta" }, Column(Rows(Grid), "UserTypeName"));
+            var Dd = new DropDownList();
+            new UserType().SelectAllUserTypeForDD(Dd, "UserTypeName", "UserTypeID");
+            Assert.True(Texts(Dd).IndexOf(Name + " alpha") < Texts(Dd).IndexOf(Name + " Zeta"));
+
+            new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryName = Name + " Zeta", DisplayOrder = 2 }.SaveNewAnalysisAndOpinionPaperCategory();
+            new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryName = Name + " alpha", DisplayOrder = 1 }.SaveNewAnalysisAndOpinionPaperCategory();
+            new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryName = Name.ToUpper() }.SelectAllAnalysisAndOpinionPaperCategory(Grid);
+            Assert.Equal(new object[] { Name + " alpha", Name + " Zeta" }, Column(Rows(Grid), "AnalysisAndOpinionPaperCategoryName"));
+
+            new ConclusionPaperCategory { ConclusionPaperCategoryName = Name + " Zeta", DisplayOrder = 2 }.SaveNewConclusionPaperCategory();
+            new ConclusionPaperCategory { ConclusionPaperCategoryName = Name + " alpha", DisplayOrder = 1 }.SaveNewConclusionPaperCategory();
+            new ConclusionPaperCategory { ConclusionPaperCategoryName = Name.ToUpper() }.SelectAllConclusionPaperCategory(Grid);
+            Assert.Equal(new object[] { Name + " alpha", Name + " Zeta" }, Column(Rows(Grid), "ConclusionPaperCategoryName"));
+
+            Analysis(0, Name + " paper");
+            new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperTitle = Name.ToUpper() }.SelectAllAnalysisAndOpinionPaperByAnalysisAndOpinionPaperCategoryIDorNot(Grid);
+            Assert.Equal(new object[] { Name + " paper" }, Column(Rows(Grid), "AnalysisAndOpinionPaperTitle"));
+            Conclusion(0, Name + " paper");
+            new ConclusionPaperData { ConclusionPaperTitle = Name.ToUpper() }.SelectAllConclusionPaperByConclusionPaperCategoryIDorNot(Grid);
+            Assert.Equal(new object[] { Name + " paper" }, Column(Rows(Grid), "ConclusionPaperTitle"));
+        }
+
+        static int Status(System.Data.SqlClient.SqlDataReader Reader)
+        {
+            return (int)Read(Reader).Single()["ActiveStatus"];
+        }
+
+        [Fact]
+        public void BulkStatusFlipsOnlyTheListedRows()
+        {
+            int[] Flipped = { 0, 1, 1 };
+            var Type = new UserType { UpdatedBy = "editor" };
+            int[] Ids = new[] { 1, 0, 1 }.Select(A => new UserType { UserTypeName = Unique("Bulk"), ActiveStatus = A }.SaveNewUserType()).ToArray();
+            Type.UserTypeName = Ids[0] + "," + Ids[1];
+            Assert.Equal(2, Type.UpdateStatusInBulkByAdmin());
+            Assert.Equal(Flipped, Ids.Select(Id => { Type.UserTypeID = Id; return Status(Type.SelectUserTypeByID()); }));
+            Type.UserTypeID = Ids[0];
+            Assert.Equal("editor", Read(Type.SelectUserTypeByID()).Single()["UpdatedBy"]);
+
+            var Analyses = new AnalysisAndOpinionPaperCategory();
+            Ids = new[] { 1, 0, 1 }.Select(A => new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryName = Unique("Bulk"), ActiveStatus = A }.SaveNewAnalysisAndOpinionPaperCategory()).ToArray();
+            Analyses.AnalysisAndOpinionPaperCategoryName = Ids[0] + "," + Ids[1];
+            Assert.Equal(2, Analyses.UpdateStatusInBulkByAdmin());
+            Assert.Equal(Flipped, Ids.Select(Id => { Analyses.AnalysisAndOpinionPaperCategoryID = Id; return Status(Analyses.SelectAnalysisAndOpinionPaperCategoryByID()); }));
+
+            var Conclusions = new ConclusionPaperCategory();
+            Ids = new[] { 1, 0, 1 }.Select(A => new ConclusionPaperCategory { ConclusionPaperCategoryName = Unique("Bulk"), ActiveStatus = A }.SaveNewConclusionPaperCategory()).ToArray();
+            Conclusions.ConclusionPaperCategoryName = Ids[0] + "," + Ids[1];
+            Assert.Equal(2, Conclusions.UpdateStatusInBulkByAdmin());
+            Assert.Equal(Flipped, Ids.Select(Id => { Conclusions.ConclusionPaperCategoryID = Id; return Status(Conclusions.SelectConclusionPaperCategoryByID()); }));
+
+            var Analysis1 = new AnalysisAndOpinionPaperData();
+            Ids = new[] { 1, 0, 1 }.Select(A => Analysis(0, Unique("Bulk"), A)).ToArray();
+            Analysis1.AnalysisAndOpinionPaperTitle = Ids[0] + "," + Ids[1];
+            Assert.Equal(2, Analysis1.UpdateStatusInBulkByAdmin());
+            Assert.Equal(Flipped, Ids.Select(Id => { Analysis1.AnalysisAndOpinionPaperID = Id; return Status(Analysis1.SelectAnalysisAndOpinionPaperDataByAnalysisAndOpinionPaperID()); }));
+
+            var Conclusion1 = new ConclusionPaperData();
+            Ids = new[] { 1, 0, 1 }.Select(A => Conclusion(0, Unique("Bulk"), A)).ToArray();
+            Conclusion1.ConclusionPaperTitle = Ids[0] + "," + Ids[1];
+            Assert.Equal(2, Conclusion1.UpdateStatusInBulkByAdmin());
+            Assert.Equal(Flipped, Ids.Select(Id => { Conclusion1.ConclusionPaperID = Id; return Status(Conclusion1.SelectConclusionPaperDataByConclusionPaperID()); }));
+        }
+
+        [Fact]
+        public void AnalysisAndOpinionPapersOnTheSiteAreTheActiveOnesTheViewerMaySee()
+        {
+            int Category = AnalysisCategory(Unique("Category"));
+            string Title = Unique("Paper");
+            int Public = Analysis(Category, Title + " public");
+            int Users = Analysis(Category, Title + " users", ForUsers: 1);
+            int Off = Analysis(Category, Title + " off", 0);
+            var Guest = new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperCategoryID = Category, AnalysisAndOpinionPaperTitle = Title.ToUpper() };
+            var Member = new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperCategoryID = Category, AnalysisAndOpinionPaperTitle = Title, DisplayForUserOrPublic = 1 };
+
+            Assert.Equal(new object[] { Public }, Column(Rows(Guest.SelectAllActiveAnalysisAndOpinionPaperDataForFrontEndListing()), "AnalysisAndOpinionPaperID"));
+            Assert.Equal(new object[] { Users, Public }, Column(Rows(Member.SelectAllActiveAnalysisAndOpinionPaperDataForFrontEndListing()), "AnalysisAndOpinionPaperID"));
+            Member.AnalysisAndOpinionPaperCategoryID = 0;
+            var All = Column(Rows(Member.SelectAllActiveAnalysisAndOpinionPaperDataForFrontEndListing()), "AnalysisAndOpinionPaperID");
+            Assert.Contains(Users, All);
+            Assert.DoesNotContain(Off, All);
+            Assert.Equal(new object[] { Public }, Column(Rows(Guest.AutoSearchTextResultForData()), "AnalysisAndOpinionPaperID"));
+            Assert.Equal(new object[] { Users, Public }, Column(Rows(Member.AutoSearchTextResultForData()), "AnalysisAndOpinionPaperID"));
+
+            Guest.AnalysisAndOpinionPaperID = Member.AnalysisAndOpinionPaperID = Users;
+            Assert.Empty(Read(Guest.SelectAnalysisAndOpinionPaperDataForFrontEndByAnalysisAndOpinionPaperID()));
+            Assert.Single(Read(Member.SelectAnalysisAndOpinionPaperDataForFrontEndByAnalysisAndOpinionPaperID()));
+            Member.AnalysisAndOpinionPaperID = Off;
+            Assert.Empty(Read(Member.SelectAnalysisAndOpinionPaperDataForFrontEndByAnalysisAndOpinionPaperID()));
+        }
+
+        [Fact]
+        public void ConclusionPapersOnTheSiteAreTheActiveOnesTheViewerMaySee()
+        {
+            int Category = ConclusionCategory(Unique("Category"));
+            string Title = Unique("Paper");
+            int Public = Conclusion(Category, Title + " public");
+            int Users = Conclusion(Category, Title + " users", ForUsers: 1);
+            int Off = Conclusion(Category, Title + " off", 0);
+            int Elsewhere = Conclusion(ConclusionCategory(Unique("Category")), Title + " elsewhere");
+            var Guest = new ConclusionPaperData { ConclusionPaperCategoryID = Category, ConclusionPaperTitle = Title.ToUpper() };
+            var Member = new ConclusionPaperData { ConclusionPaperCategoryID = Category, ConclusionPaperTitle = Title, DisplayForUserOrPublic = 1 };
+
+            Assert.Equal(new object[] { Public }, Column(Rows(Guest.SelectAllActiveConclusionPaperDataForFrontEndListing()), "ConclusionPaperID"));
+            Assert.Equal(new object[] { Users, Public }, Column(Rows(Member.SelectAllActiveConclusionPaperDataForFrontEndListing()), "ConclusionPaperID"));
+            Assert.Equal(new object[] { Users, Public }, Column(Rows(Guest.SelectConPaperDataByConPaperID()), "ConclusionPaperID"));
+            Member.ConclusionPaperCategoryID = 0;
+            var All = Column(Rows(Member.SelectAllActiveConclusionPaperDataForFrontEndListing()), "ConclusionPaperID");
+            Assert.Contains(Users, All);
+            Assert.DoesNotContain(Off, All);
+            Assert.Equal(new object[] { Elsewhere, Public }, Column(Rows(Guest.SelectAllActiveConclusionPaperDataByquery()), "ConclusionPaperID"));
+            Assert.Equal(new object[] { Elsewhere, Users, Public }, Column(Rows(Member.SelectAllActiveConclusionPaperDataByquery()), "ConclusionPaperID"));
+
+            Guest.ConclusionPaperID = Member.ConclusionPaperID = Users;
+            Assert.Empty(Read(Guest.SelectConclusionPaperDataForFrontEndByConclusionPaperID()));
+            Assert.Single(Read(Member.SelectConclusionPaperDataForFrontEndByConclusionPaperID()));
+            Member.ConclusionPaperID = Off;
+            Assert.Empty(Read(Member.SelectConclusionPaperDataForFrontEndByConclusionPaperID()));
+        }
+
+        [Fact]
+        public void Top5ListsShowTheFiveNewestActivePapers()
+        {
+            string Title = Unique("Top");
+            int[] Ids = Enumerable.Range(0, 6).Select(i => Analysis(0, Title)).ToArray();
+            int Users = Analysis(0, Title, ForUsers: 1);
+            Analysis(0, Title, 0);
+            Assert.Equal(new object[] { Ids[5], Ids[4], Ids[3], Ids[2], Ids[1] }, Column(Rows(new AnalysisAndOpinionPaperData().SelectTop5ActiveAnalysisAndOpinionPaperDataForInsight()), "AnalysisAndOpinionPaperID"));
+            var Newest = new object[] { Users, Ids[5], Ids[4], Ids[3], Ids[2] };
+            Assert.Equal(Newest, Column(Rows(new AnalysisAndOpinionPaperData { DisplayForUserOrPublic = 1 }.SelectTop5ActiveAnalysisAndOpinionPaperDataForInsight()), "AnalysisAndOpinionPaperID"));
+            Assert.Equal(Newest, Column(Rows(new AnalysisAndOpinionPaperData().SelectTop5ActiveAnalysisAndOpinionPaperDataForDashboard()), "AnalysisAndOpinionPaperID"));
+        }
+
+        [Fact]
+        public void LookUpsThatFindNothingGiveZero()
+        {
+            string Url = Unique("url");
+            AnalysisCategory(Unique("Category"), Url + "-a");
+            ConclusionCategory(Unique("Category"), Url + "-c");
+            Assert.Equal(0, new AnalysisAndOpinionPaperCategory().SelectAnalysisAndOpinionPaperCategoryIDbyCategoryNameURL(Url + "-c"));
+            Assert.Equal(0, new AnalysisAndOpinionPaperData().SelectanalysisPaperCategoryIDbyCategoryNameURL(Url + "-c"));
+            Assert.Equal(0, new ConclusionPaperCategory().SelectConclusionPaperCategoryIDbyCategoryNameURL(Url + "-a"));
+            Assert.Equal(0, new ConclusionPaperCategory().SelectConclusionPaperCategoryIDbyCategoryNameURL(Url));
+
+            int Category = AnalysisCategory(Unique("Category"));
+            int Users = Analysis(Category, Unique("Paper"), ForUsers: 1, Url: Url + "-users");
+            Analysis(Category, Unique("Paper"), 0, Url: Url + "-off");
+            var Viewer = new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperCategoryID = Category };
+            Assert.Equal(0, Viewer.SelectAnalysisAndOpinionPaperIDbyCategoryIDAndNameURL(Url + "-users"));
+            Assert.Equal(0, Viewer.SelectAnalysisAndOpinionPaperIDbyCategoryIDAndNameURL(Url + "-off"));
+            Viewer.DisplayForUserOrPublic = 1;
+            Assert.Equal(Users, Viewer.SelectAnalysisAndOpinionPaperIDbyCategoryIDAndNameURL(Url + "-users"));
+            Viewer.AnalysisAndOpinionPaperCategoryID = Category + 1;
+            Assert.Equal(0, Viewer.SelectAnalysisAndOpinionPaperIDbyCategoryIDAndNameURL(Url + "-users"));
+
+            Category = ConclusionCategory(Unique("Category"));
+            Users = Conclusion(Category, Unique("Paper"), ForUsers: 1, Url: Url + "-users");
+            Conclusion(Category, Unique("Paper"), 0, Url: Url + "-off");
+            var Reader = new ConclusionPaperData { ConclusionPaperCategoryID = Category };
+            Assert.Equal(0, Reader.SelectConclusionPaperIDbyCategoryIDAndNameURL(Url + "-users"));
+            Assert.Equal(0, Reader.SelectConclusionPaperIDbyCategoryIDAndNameURL(Url + "-off"));
+            Reader.DisplayForUserOrPublic = 1;
+            Assert.Equal(Users, Reader.SelectConclusionPaperIDbyCategoryIDAndNameURL(Url + "-users"));
+            Reader.ConclusionPaperCategoryID = Category + 1;
+            Assert.Equal(0, Reader.SelectConclusionPaperIDbyCategoryIDAndNameURL(Url + "-users"));
+        }
+
+        [Fact]
+        public void DeletingUserTypeLinksLeavesOtherPapersLinks()
+        {
+            int Type = new UserType { UserTypeName = Unique("UserType") }.SaveNewUserType();
+            var Analyses = new[] { Analysis(0, Unique("Paper")), Analysis(0, Unique("Paper")) }.Select(Id => new AnalysisAndOpinionPaperUserType { AnalysisAndOpinionPaperID = Id, UserTypeID = Type }).ToArray();
+            Analyses[0].SaveAnalysisAndOpinionPaperUserType();
+            Analyses[1].SaveAnalysisAndOpinionPaperUserType();
+            Assert.Equal(1, Analyses[0].DeleteAnalysisAndOpinionPaperUserTypeDataByAnalysisAndOpinionPaperID());
+            Assert.Single(Read(Analyses[1].SelectAnalysisAndOpinionPaperUserTypeDataByAnalysisAndOpinionPaperID()));
+
+            var Conclusions = new[] { Conclusion(0, Unique("Paper")), Conclusion(0, Unique("Paper")) }.Select(Id => new ConclusionPaperUserType { ConclusionPaperID = Id, UserTypeID = Type }).ToArray();
+            Conclusions[0].SaveConclusionPaperUserType();
+            Conclusions[1].SaveConclusionPaperUserType();
+            Assert.Equal(1, Conclusions[0].DeleteConclusionPaperUserTypeDataByConclusionPaperID());
+            Assert.Single(Read(Conclusions[1].SelectConclusionPaperUserTypeDataByConclusionPaperID()));
+        }
     }
 }
