@@ -471,16 +471,19 @@ namespace Component.Tests
         {
             int Podcast = new PodcastData { PodcastName = Unique("Podcast") }.SaveNewPodcast();
             int Other = new PodcastData { PodcastName = Unique("Podcast") }.SaveNewPodcast();
-            var Link = new PodcastUserType { PodcastID = Podcast, UserTypeID = 901 };
+            string Type = Unique("Type");
+            int Members = new UserType { UserTypeName = Type + " members", ActiveStatus = 1 }.SaveNewUserType();
+            int Guests = new UserType { UserTypeName = Type + " guests", ActiveStatus = 1 }.SaveNewUserType();
+            var Link = new PodcastUserType { PodcastID = Podcast, UserTypeID = Members };
             Assert.True(Link.SavePodcastUserType() > 0);
-            Link.UserTypeID = 902;
+            Link.UserTypeID = Guests;
             Link.SavePodcastUserType();
-            new PodcastUserType { PodcastID = Other, UserTypeID = 901 }.SavePodcastUserType();
+            new PodcastUserType { PodcastID = Other, UserTypeID = Members }.SavePodcastUserType();
 
             var Links = Read(Link.SelectPodcastUserTypeDataByPodcastID());
-            Assert.Equal(new object[] { 901, 902 }, Links.Select(R => R["UserTypeID"]));
+            Assert.Equal(new object[] { Type + " members", Type + " guests" }, Links.Select(R => R["UserTypeName"]));
+            Assert.Equal(new object[] { Members, Guests }, Links.Select(R => R["UserTypeID"]));
             Assert.All(Links, R => Assert.Equal(Podcast, R["PodcastID"]));
-            Assert.True(Links[0].ContainsKey("UserTypeName"));
 
             Assert.Equal(2, Link.DeletePodcastUserTypeDataByPodcastID());
             Assert.Empty(Read(Link.SelectPodcastUserTypeDataByPodcastID()));
@@ -573,16 +576,19 @@ namespace Component.Tests
         {
             int Video = new VideoData { VideoName = Unique("Video") }.SaveNewVideo();
             int Other = new VideoData { VideoName = Unique("Video") }.SaveNewVideo();
-            var Link = new VideoUserType { VideoID = Video, UserTypeID = 901 };
+            string Type = Unique("Type");
+            int Members = new UserType { UserTypeName = Type + " members", ActiveStatus = 1 }.SaveNewUserType();
+            int Guests = new UserType { UserTypeName = Type + " guests", ActiveStatus = 1 }.SaveNewUserType();
+            var Link = new VideoUserType { VideoID = Video, UserTypeID = Members };
             Assert.True(Link.SaveVideoUserType() > 0);
-            Link.UserTypeID = 902;
+            Link.UserTypeID = Guests;
             Link.SaveVideoUserType();
-            new VideoUserType { VideoID = Other, UserTypeID = 901 }.SaveVideoUserType();
+            new VideoUserType { VideoID = Other, UserTypeID = Members }.SaveVideoUserType();
 
             var Links = Read(Link.SelectVideoUserTypeDataByVideoID());
-            Assert.Equal(new object[] { 901, 902 }, Links.Select(R => R["UserTypeID"]));
+            Assert.Equal(new object[] { Type + " members", Type + " guests" }, Links.Select(R => R["UserTypeName"]));
+            Assert.Equal(new object[] { Members, Guests }, Links.Select(R => R["UserTypeID"]));
             Assert.All(Links, R => Assert.Equal(Video, R["VideoID"]));
-            Assert.True(Links[0].ContainsKey("UserTypeName"));
 
             Assert.Equal(2, Link.DeleteVideoUserTypeDataByVideoID());
             Assert.Empty(Read(Link.SelectVideoUserTypeDataByVideoID()));
