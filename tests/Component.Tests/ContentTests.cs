@@ -9,11 +9,6 @@ namespace Component.Tests
 {
     public class ContentTests : Database
     {
-        static List<object> Column(IEnumerable<DataRow> Rows, string Name)
-        {
-            return Rows.Select(R => R[Name]).ToList();
-        }
-
         static List<object> Column(DataSet Ds, string Name)
         {
             return Column(Rows(Ds), Name);

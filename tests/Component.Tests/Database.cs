@@ -59,6 +59,12 @@ namespace Component.Tests
             return Ds.Tables[0].Rows.Cast<DataRow>().ToList();
         }
 
+        // One column of the rows
+        protected static List<object> Column(IEnumerable<DataRow> Rows, string Name)
+        {
+            return Rows.Select(R => R[Name]).ToList();
+        }
+
         protected static List<string> Texts(ListControl List)
         {
             return List.Items.Cast<ListItem>().Select(Item => Item.Text).ToList();

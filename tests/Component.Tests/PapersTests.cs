@@ -29,11 +29,6 @@ namespace Component.Tests
             return new ConclusionPaperData { ConclusionPaperCategoryID = Category, ConclusionPaperTitle = Title, ConclusionPaperTitleURL = Url, ActiveStatus = Active, DisplayForUserOrPublic = ForUsers }.SaveNewConclusionPaperData();
         }
 
-        static List<object> Column(IEnumerable<DataRow> Rows, string Name)
-        {
-            return Rows.Select(R => R[Name]).ToList();
-        }
-
         static List<object> Column(IEnumerable<Dictionary<string, object>> Rows, string Name)
         {
             return Rows.Select(R => R[Name]).ToList();

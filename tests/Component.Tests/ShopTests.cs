@@ -36,11 +36,6 @@ namespace Component.Tests
             }.SaveNewOrderOfCustomer();
         }
 
-        static List<object> Column(IEnumerable<DataRow> Rows, string Name)
-        {
-            return Rows.Select(R => R[Name]).ToList();
-        }
-
         [Fact]
         public void ReportCategoriesAdmin()
         {
