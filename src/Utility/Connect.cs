@@ -72,7 +72,16 @@ namespace Utility
         {
             SqlConnection Con = new SqlConnection(ConnectionString);
             Con.Open();
-            return Run(Command(Con, ProcName, Params), Cmd => Cmd.ExecuteReader(CommandBehavior.CloseConnection));
+            try
+            {
+                return Run(Command(Con, ProcName, Params), Cmd => Cmd.ExecuteReader(CommandBehavior.CloseConnection));
+            }
+            catch
+            {
+                // No reader took the connection over
+                Con.Close();
+                throw;
+            }
         }
 
         public DataSet GetDsetProc(string ProcName, SqlParameter[] Params)
