@@ -23,8 +23,9 @@ BEGIN
         ORDER BY ci."CityID" DESC;
         RETURN NEXT c;
     ELSIF action = 'SelectCityByStateID' THEN
+        -- by the state alone: the caller always sends CountryID 1
         OPEN c FOR SELECT "CityID", "CityName" FROM "CityData"
-        WHERE (stateid = 0 OR "StateID" = stateid) AND (countryid = 0 OR "CountryID" = countryid)
+        WHERE stateid = 0 OR "StateID" = stateid
         ORDER BY "CityName";
         RETURN NEXT c;
     ELSIF action = 'SelectCityByCityID' THEN

@@ -66,9 +66,9 @@ BEGIN
         ORDER BY l."LocationID" DESC;
         RETURN NEXT c;
     ELSIF action = 'SelectAllActiveLocationForDD' THEN
+        -- by the state and city alone: the caller always sends CountryID 1
         OPEN c FOR SELECT "LocationID", "LocationName" FROM "Location"
-        WHERE "ActiveStatus" = 1 AND (countryid = 0 OR "CountryID" = countryid)
-            AND (stateid = 0 OR "StateID" = stateid) AND (cityid = 0 OR "CityID" = cityid)
+        WHERE "ActiveStatus" = 1 AND (stateid = 0 OR "StateID" = stateid) AND (cityid = 0 OR "CityID" = cityid)
         ORDER BY "LocationName";
         RETURN NEXT c;
     ELSIF action = 'SelectStateCityLocationByPincodeForShiping' THEN

@@ -106,7 +106,7 @@ namespace Component.Tests
         {
             string Name = Unique("State"), CountryName = Unique("Country");
             int CountryID = SaveCountry(CountryName);
-            var State = new StateData { CountryID = CountryID, StateName = Name + " A", StateAlias = "a", ActiveStatus = 1, UpdatedBy = "admin" };
+            var State = new StateData { CountryID = CountryID, StateName = "Ñuble " + Name, StateAlias = "a", ActiveStatus = 1, UpdatedBy = "admin" };
             int First = State.SaveState();
             State.StateName = Name + " B";
             int Second = State.SaveState();
@@ -123,16 +123,16 @@ namespace Component.Tests
 
             var Grid = new GridView();
             new StateData { CountryID = CountryID, StateName = Name }.SelectAllState(Grid);
-            Assert.Equal(new[] { Name + " B2", Name + " A" }, Column(Grid, "StateName"));
+            Assert.Equal(new[] { Name + " B2", "Ñuble " + Name }, Column(Grid, "StateName"));
             Assert.Equal(new[] { CountryName, CountryName }, Column(Grid, "CountryName"));
 
             var All = new DropDownList();
             State.BindDdState(All, "StateName", "StateID");
-            Assert.Equal(new[] { Name + " A", Name + " B2" }, Texts(All));
+            Assert.Equal(new[] { "Ñuble " + Name, Name + " B2" }, Texts(All));
             Assert.Equal(First.ToString(), All.Items[0].Value);
             var Active = new DropDownList();
             State.SelectAllActiveStateForDD(Active, "StateName", "StateID");
-            Assert.Equal(new[] { Name + " A" }, Texts(Active));
+            Assert.Equal(new[] { "Ñuble " + Name }, Texts(Active));
 
             Assert.Equal(1, State.DeleteStateByID());
             Assert.Empty(Read(State.SelectStateByStateID()));
@@ -142,9 +142,9 @@ namespace Component.Tests
         public void CitiesAdmin()
         {
             string Name = Unique("City"), StateName = Unique("State");
-            int StateID = SaveState(1, StateName);
-            // BindDdCity always asks for country 1
-            var City = new CityData { CountryID = 1, StateID = StateID, CityName = Name + " A", CityAlias = "a", ActiveStatus = 1, UpdatedBy = "admin" };
+            int CountryID = SaveCountry(Unique("Country"));
+            int StateID = SaveState(CountryID, StateName);
+            var City = new CityData { CountryID = CountryID, StateID = StateID, CityName = Name + " A", CityAlias = "a", ActiveStatus = 1, UpdatedBy = "admin" };
             int First = City.SaveCity();
             City.CityName = Name + " B";
             int Second = City.SaveCity();
@@ -193,10 +193,10 @@ namespace Component.Tests
         public void LocationsAdmin()
         {
             string Name = Unique("Location"), StateName = Unique("State"), CityName = Unique("City");
-            int StateID = SaveState(1, StateName);
-            int CityID = SaveCity(1, StateID, CityName);
-            // SelectAllActiveLocationForDD always asks for country 1
-            var Location = new Location { CountryID = 1, StateID = StateID, CityID = CityID, LocationName = Name + " A", LocationAlias = "a", LocationPinCode = "400001", ActiveStatus = 1, UpdatedBy = "admin" };
+            int CountryID = SaveCountry(Unique("Country"));
+            int StateID = SaveState(CountryID, StateName);
+            int CityID = SaveCity(CountryID, StateID, CityName);
+            var Location = new Location { CountryID = CountryID, StateID = StateID, CityID = CityID, LocationName = Name + " A", LocationAlias = "a", LocationPinCode = "400001", ActiveStatus = 1, UpdatedBy = "admin" };
             int First = Location.SaveLocation();
             Location.LocationName = Name + " B";
             int Second = Location.SaveLocation();
