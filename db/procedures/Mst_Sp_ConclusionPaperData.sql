@@ -25,7 +25,14 @@ DECLARE
     c refcursor := 'c';
     n int;
 BEGIN
-    IF action IN ('SelectConPaperDataByConPaperIDView', 'SelectConPaperDataByConPaperID') THEN
+    IF action = 'SelectConPaperDataByConPaperIDView' THEN
+        -- the active paper whose ID comes in ConclusionPaperCategoryID, in the category whose ID comes in ConclusionPaperTitle
+        OPEN c FOR SELECT p.*, k."ConclusionPaperCategoryName" FROM "ConclusionPaperData" p
+            LEFT JOIN "ConclusionPaperCategory" k ON k."ConclusionPaperCategoryID" = p."ConclusionPaperCategoryID"
+            WHERE p."ConclusionPaperID" = conclusionpapercategoryid AND p."ConclusionPaperCategoryID" = conclusionpapertitle::int
+            AND p."ActiveStatus" = 1;
+        RETURN NEXT c;
+    ELSIF action = 'SelectConPaperDataByConPaperID' THEN
         OPEN c FOR SELECT p.*, k."ConclusionPaperCategoryName" FROM "ConclusionPaperData" p
             LEFT JOIN "ConclusionPaperCategory" k ON k."ConclusionPaperCategoryID" = p."ConclusionPaperCategoryID"
             WHERE p."ActiveStatus" = 1 AND p."ConclusionPaperCategoryID" = conclusionpapercategoryid

@@ -213,13 +213,15 @@ namespace Component.Tests
             Viewer.AnalysisAndOpinionPaperID = Users;
             Assert.Equal(Title + " users", Read(Viewer.SelectAnalysisAndOpinionPaperDataForFrontEndByAnalysisAndOpinionPaperID()).Single()["AnalysisAndOpinionPaperTitle"]);
 
-            // Sends AnalysisAndOpinionPaperCategoryID as the title text and AnalysisAndOpinionPaperID
-            // as the conclusion paper category
-            int Conclusions = ConclusionCategory(Unique("Category"));
-            Conclusion(Conclusions, "Outlook 4711");
-            Conclusion(Conclusions, "Outlook 12");
-            var View = new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperCategoryID = 4711, AnalysisAndOpinionPaperID = Conclusions };
-            Assert.Equal(new object[] { "Outlook 4711" }, Column(Read(View.SelectConPaperDataByConPaperID()), "ConclusionPaperTitle"));
+            // A conclusion paper read by its category and ID
+            string Category = Unique("Category");
+            int Conclusions = ConclusionCategory(Category);
+            Conclusion(Conclusions, Title + " outlook A");
+            int Outlook = Conclusion(Conclusions, Title + " outlook B");
+            Conclusion(Conclusions, Title + " outlook C");
+            var View = new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperCategoryID = Conclusions, AnalysisAndOpinionPaperID = Outlook };
+            var Found = Read(View.SelectConPaperDataByConPaperID()).Single();
+            Assert.Equal(new object[] { Outlook, Title + " outlook B", Category }, new[] { "ConclusionPaperID", "ConclusionPaperTitle", "ConclusionPaperCategoryName" }.Select(C => Found[C]));
         }
 
         [Fact]
