@@ -477,8 +477,8 @@ namespace Component
             try
             {
                 param[0] = new SqlParameter("@Action", "SelectConPaperDataByConPaperIDView");
-                param[1] = new SqlParameter("@ConclusionPaperTitle", AnalysisAndOpinionPaperCategoryID);
-                param[2] = new SqlParameter("@ConclusionPaperCategoryID", AnalysisAndOpinionPaperID);
+                param[1] = new SqlParameter("@ConclusionPaperCategoryID", AnalysisAndOpinionPaperCategoryID);
+                param[2] = new SqlParameter("@ConclusionPaperID", AnalysisAndOpinionPaperID);
                 return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperData", param);
             }
             catch (Exception ex)

@@ -26,10 +26,10 @@ DECLARE
     n int;
 BEGIN
     IF action = 'SelectConPaperDataByConPaperIDView' THEN
-        -- the active paper whose ID comes in ConclusionPaperCategoryID, in the category whose ID comes in ConclusionPaperTitle
+        -- the active paper of that ID in that category
         OPEN c FOR SELECT p.*, k."ConclusionPaperCategoryName" FROM "ConclusionPaperData" p
             LEFT JOIN "ConclusionPaperCategory" k ON k."ConclusionPaperCategoryID" = p."ConclusionPaperCategoryID"
-            WHERE p."ConclusionPaperID" = conclusionpapercategoryid AND p."ConclusionPaperCategoryID" = conclusionpapertitle::int
+            WHERE p."ConclusionPaperID" = conclusionpaperid AND p."ConclusionPaperCategoryID" = conclusionpapercategoryid
             AND p."ActiveStatus" = 1;
         RETURN NEXT c;
     ELSIF action = 'SelectConPaperDataByConPaperID' THEN
