@@ -205,9 +205,8 @@ namespace Component
                 ObjSql.Disconnect();
             }
             // Reached only when the call inside try threw. After the error is published and
-            // Disconnect runs, the same procedure is called again with the same array, and any
-            // exception from this second call goes to the caller uncaught.
-            return ObjSql.GetDatareaderProc("Mst_Sp_AnalysisAndOpinionPaperCategory", param);
+            // Disconnect runs, the caller gets no reader.
+            return null;
         }
 
         /// <summary>
@@ -243,8 +242,8 @@ namespace Component
                 ObjSql.Disconnect();
             }
             // Same path as in SelectAnalysisAndOpinionPaperCategoryByID: reached only after a
-            // failure, it repeats the call without a catch.
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", param);
+            // failure, it returns 0.
+            return 0;
         }
 
         /// <summary>
@@ -280,8 +279,8 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after the try failed; the repeated call here is not caught.
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", param);
+            // Reached only after the try failed and the error was published.
+            return 0;
         }
 
         public int UpdateAnalysisAndOpinionPaperCategoryDisplayOrder()
@@ -304,8 +303,8 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after the try failed; the repeated call here is not caught.
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", param);
+            // Reached only after the try failed and the error was published.
+            return 0;
         }
 
         public int DeletAnalysisAndOpinionPaperCategoryByID()
@@ -327,8 +326,8 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after the try failed; the repeated call here is not caught.
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", param);
+            // Reached only after the try failed and the error was published.
+            return 0;
         }
 
         //*******************DisplayOrder************************************************
@@ -351,8 +350,8 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after the try failed; the repeated call here is not caught.
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", param);
+            // Reached only after the try failed and the error was published.
+            return 0;
         }
 
         #region "Enable Disable Page"
@@ -381,8 +380,8 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after the try failed; the repeated call here is not caught.
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperCategory", param);
+            // Reached only after the try failed and the error was published.
+            return 0;
         }
 
         #endregion "Enable Disable Page"
@@ -443,7 +442,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            // Reached only after the catch; unlike the other methods, nothing is called again
+            // Reached only after the catch; as in the other methods, nothing is called again
             // here.
             return id;
         }

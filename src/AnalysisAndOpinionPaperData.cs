@@ -191,7 +191,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
 
         }
 
@@ -229,7 +229,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return 0;
 
         }
 
@@ -269,7 +269,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return 0;
 
         }
 
@@ -292,7 +292,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return 0;
         }
 
         public int UpdateStatusInBulkByAdmin()
@@ -313,7 +313,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return 0;
         }
 
         public int SaveNewAnalysisAndOpinionPaperDataByAPI()
@@ -346,7 +346,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return 0;
 
         }
 
@@ -370,7 +370,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
 
         }
 
@@ -394,7 +394,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
 
         }
 
@@ -417,7 +417,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
 
         }
 
@@ -489,7 +489,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperData", param);
+            return null;
 
         }
 
@@ -511,7 +511,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
 
         }
 
@@ -532,7 +532,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_AnalysisAndOpinionPaperData", param);
+            return null;
 
         }
 

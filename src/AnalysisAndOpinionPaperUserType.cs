@@ -78,7 +78,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperUserType", param);
+            return 0;
 
         }
 
@@ -99,7 +99,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_AnalysisAndOpinionPaperUserType", param);
+            return null;
         }
 
         public int DeleteAnalysisAndOpinionPaperUserTypeDataByAnalysisAndOpinionPaperID()
@@ -121,7 +121,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_AnalysisAndOpinionPaperUserType", param);
+            return 0;
         }
     }
 }

@@ -122,7 +122,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_BannerData", paramArray);
+            return null;
         }
 
         public int SaveNewBanner()
@@ -150,7 +150,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BannerData", paramArray);
+            return 0;
         }
 
         public int UpdateBannerByBannerID()
@@ -179,7 +179,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BannerData", paramArray);
+            return 0;
         }
 
 
@@ -201,7 +201,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BannerData", paramArray);
+            return 0;
         }
 
         public int DeletBannerDataByBannerID()
@@ -221,7 +221,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BannerData", paramArray);
+            return 0;
         }
 
         public DataSet SelectAllActiveBannerForFrontEnd()
@@ -240,7 +240,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_BannerData", paramArray);
+            return null;
         }
 
         public SqlDataReader SelectRightAddsBannerActiveBannerByBannerID()
@@ -260,7 +260,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_BannerData", paramArray);
+            return null;
         }
         #endregion
     }

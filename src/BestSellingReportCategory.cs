@@ -145,7 +145,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_BestSellingReportCategory", paramArray);
+            return null;
         }
 
         public int SaveNewBestSellingReportCategory()
@@ -173,7 +173,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", paramArray);
+            return 0;
         }
         public int UpdateBestSellingReportCategoryByID()
         {
@@ -202,7 +202,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", paramArray);
+            return 0;
         }
 
         public int UpdateBestSellingReportCategoryDisplayOrder()
@@ -223,7 +223,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", paramArray);
+            return 0;
         }
 
         public int DeletBestSellingReportCategoryByID()
@@ -243,7 +243,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", paramArray);
+            return 0;
         }
 
 
@@ -265,7 +265,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", paramArray);
+            return 0;
         }
 
         public int SelectMaxDisplayOrder()
@@ -284,7 +284,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportCategory", paramArray);
+            return 0;
         }
     }
 }

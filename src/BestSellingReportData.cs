@@ -276,7 +276,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_BestSellingReportData", _arrPara);
+            return null;
         }
 
 
@@ -331,7 +331,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", _arrPara);
+            return 0;
 
         }
 
@@ -388,7 +388,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", _arrPara);
+            return 0;
         }
 
 
@@ -417,7 +417,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", _arrPara);
+            return 0;
         }
 
 
@@ -447,7 +447,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_BestSellingReportData", _arrPara);
+            return 0;
         }
 
 
@@ -483,7 +483,7 @@ namespace Component
                 // logged.
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_BestSellingReportData", _arrPara);
+            return null;
         }
     }
 }

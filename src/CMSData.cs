@@ -215,7 +215,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.GetDatareaderProc("Mst_Sp_CMSData", Param);
+			return null;
 		}
 
 		#endregion
@@ -258,7 +258,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_CMSData", Param);
+			return 0;
 		}
 
 		public int UpdateCMSDataByCMSID()
@@ -298,7 +298,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_CMSData", Param);
+			return 0;
 		}
 
 		public int UpdateCMSDisplayOrder()
@@ -320,7 +320,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_CMSData", Param);
+			return 0;
 		}
 
 		public int DeleteCMSByCMSID()
@@ -341,7 +341,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_CMSData", Param);
+			return 0;
 		}
 		public int SelectMaxDisplayOrder()
 		{
@@ -359,7 +359,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_CMSData", Param);
+			return 0;
 		}
 		#endregion
 	}

@@ -209,10 +209,8 @@ namespace Component
             }
             finally
             { ObjSql.Disconnect();}
-            // Reached only after an exception has been logged. The same call is repeated outside
-            // the try, so an exception from it reaches the caller uncaught, and no Disconnect
-            // follows it.
-            return ObjSql.GetDatareaderProc("Mst_Sp_CityData", Prams);
+            // Reached only after an exception has been logged; the caller gets no reader.
+            return null;
         }
 
         // Save City
@@ -242,9 +240,8 @@ namespace Component
             }
             finally
             { ObjSql.Disconnect();}
-            // As in SelectCityByCityID, after a logged failure the save is attempted a second time
-            // outside any handler.
-            return ObjSql.ExcuteProce("Mst_Sp_CityData", Prams);
+            // As in SelectCityByCityID, after a logged failure the save is not attempted again.
+            return 0;
         }
 
 
@@ -275,8 +272,8 @@ namespace Component
             }
             finally
             { ObjSql.Disconnect(); }
-            // Runs only after a logged failure and repeats the update once more, unguarded.
-            return ObjSql.ExcuteProce("Mst_Sp_CityData", Prams);
+            // Runs only after a logged failure; the update is not repeated.
+            return 0;
         }
 
 
@@ -301,8 +298,8 @@ namespace Component
             }
             finally
             { ObjSql.Disconnect(); }
-            // The delete is retried once here after a logged failure, with no handler around it.
-            return ObjSql.ExcuteProce("Mst_Sp_CityData", Prams);
+            // Reached only after a logged failure; the delete is not retried.
+            return 0;
         }
 
 
@@ -355,9 +352,8 @@ namespace Component
             }
             finally
             { ObjSql.Disconnect();}
-            // Reached only after a logged exception. It calls the procedure again outside the try,
-            // so a second failure propagates to the caller.
-            return ObjSql.GetDsetProc("Mst_Sp_CityData", Prams);
+            // Reached only after a logged exception; the caller gets no DataSet.
+            return null;
         }
 
 

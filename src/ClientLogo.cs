@@ -173,7 +173,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.GetDatareaderProc("Mst_Sp_ClientLogo", Param);
+			return null;
 		}
 
 		#endregion
@@ -203,7 +203,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Param);
+			return 0;
 		}
 
 		public int UpdateClientLogoByID()
@@ -231,7 +231,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Param);
+			return 0;
 		}
 
 		public int UpdateClientLogoDisplayOrder()
@@ -253,7 +253,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Param);
+			return 0;
 		}
 
 		public int DeletClientLogoByID()
@@ -273,7 +273,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Param);
+			return 0;
 		}
 		public int SelectMaxDisplayOrder()
 		{
@@ -291,7 +291,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_ClientLogo", Param);
+			return 0;
 		}
 		public DataSet SelectTop25ActiveClientLogoByDisplayOnHome()
 		{
@@ -310,7 +310,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.GetDsetProc("Mst_Sp_ClientLogo", Param);
+			return null;
 		}
 		public DataSet SelectAllActiveClientLogo()
 		{
@@ -329,7 +329,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.GetDsetProc("Mst_Sp_ClientLogo", Param);
+			return null;
 		}
 		#endregion
 

@@ -167,7 +167,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperCategory", sqlpara);
+            return null;
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", sqlpara);
+            return 0;
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", sqlpara);
+            return 0;
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", sqlpara);
+            return 0;
         }
 
         /// <summary>
@@ -284,7 +284,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", sqlpara);
+            return 0;
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", sqlpara);
+            return 0;
         }
         public int UpdateStatusInBulkByAdmin()
         {
@@ -327,7 +327,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperCategory", sqlpara);
+            return 0;
         }
 
         public void SelectAllAllActiveConclusionPaperCategoryForDD(DropDownList DdConclusionPaperCategory, string ConclusionPaperCategoryName, string ConclusionPaperCategoryID)

@@ -184,7 +184,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperData", param);
+            return null;
         }
         public int SaveNewConclusionPaperData()
         {
@@ -220,7 +220,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperData", param);
+            return 0;
         }
 
         public int UpdateConclusionPaperDataByConclusionPaperID()
@@ -261,7 +261,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperData", param);
+            return 0;
         }
         public int DeleteConclusionPaperByConclusionPaperID()
         {
@@ -281,7 +281,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperData", param);
+            return 0;
         }
 
         public int UpdateStatusInBulkByAdmin()
@@ -304,7 +304,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperData", param);
+            return 0;
         }
         public DataSet SelectConPaperDataByConPaperID()
         {
@@ -327,7 +327,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ConclusionPaperData", param);
+            return null;
         }
 
         //API
@@ -361,7 +361,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperData", param);
+            return 0;
         }
 
 
@@ -387,7 +387,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ConclusionPaperData", param);
+            return null;
         }
 
         public DataSet SelectAllActiveConclusionPaperDataByquery()
@@ -411,7 +411,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ConclusionPaperData", param);
+            return null;
         }
         public int SelectConclusionPaperIDbyCategoryIDAndNameURL(string ConclusionPaperTitleURL)
         {
@@ -455,7 +455,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperData", param);
+            return null;
         }
     }
 }

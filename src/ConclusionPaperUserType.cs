@@ -88,7 +88,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperUserType", sqlpara);
+            return 0;
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConclusionPaperUserType", sqlpara);
+            return null;
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConclusionPaperUserType", sqlpara);
+            return 0;
         }
         #endregion
 

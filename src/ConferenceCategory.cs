@@ -167,7 +167,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConferenceCategory", sqlpara);
+            return null;
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", sqlpara);
+            return 0;
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", sqlpara);
+            return 0;
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", sqlpara);
+            return 0;
         }
 
         /// <summary>
@@ -284,7 +284,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", sqlpara);
+            return 0;
         }
 
 
@@ -306,7 +306,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", sqlpara);
+            return 0;
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceCategory", sqlpara);
+            return 0;
         }
 
         public void SelectAllActiveConferenceCategoryForDD(DropDownList DdConferenceCategory, string ConferenceCategoryName, string ConferenceCategoryID)

@@ -261,7 +261,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ConferenceData", Params);
+            return null;
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceData", Params);
+            return 0;
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceData", Params);
+            return 0;
         }
 
         /// <summary>
@@ -382,7 +382,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceData", Params);
+            return 0;
         }
 
         /// <summary>
@@ -409,7 +409,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ConferenceData", Params);
+            return 0;
         }
 
 
@@ -439,7 +439,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ConferenceData", Params);
+            return null;
         }
         #endregion
     }

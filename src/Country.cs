@@ -165,7 +165,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CountryData", Params);
+            return null;
         }
         /// <summary>
         /// Adds a country from CountryName, CountryAlias and ActiveStatus only; CountryID,
@@ -192,7 +192,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CountryData", Params);
+            return 0;
         }
         /// <summary>
         /// Sends every editable field along with CountryID, so load the country first and change
@@ -220,7 +220,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CountryData", Params);
+            return 0;
         }
         /// <summary>
         /// Deletes by CountryID alone; if the property is never set, the default 0 is sent as is.
@@ -242,7 +242,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CountryData", Params);
+            return 0;
         }
         /// <summary>
         /// Same binding as BindDdCountry, with CountryName as text and CountryID as value, but
@@ -288,7 +288,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CountryData", parmListing);
+            return null;
         }
         #endregion
     }

@@ -477,7 +477,7 @@ namespace Component
             { 
                 ObjEx.PublishError("Error in procedure SelectAllDataCustomerDataBYAjax()", ex);
             } 
-            return ObjSql.GetDsetProc("Mst_Sp_CustomerData", arr);
+            return null;
 
         }
 
@@ -501,7 +501,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", arr);
+            return 0;
         }
 
         public int DeleteDataByAjaxType()
@@ -521,7 +521,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", arr);
+            return 0;
         }
 
         public void BindDdCustomerData(DropDownList DdCustomer, string CustomerName, string CustomerID)
@@ -559,7 +559,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", customerarr);
+            return null;
         }
 
         public int UpdateCustomerDataByCustomerIDAdmin()
@@ -590,7 +590,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", customerarr);
+            return 0;
         }
 
         public int DeleteCustomerByCustomerID()
@@ -612,7 +612,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", customerarr);
+            return 0;
         }
 
         public DataSet SelectAllExportCustomerData()
@@ -632,7 +632,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CustomerData", sqlprm);
+            return null;
         }
 
         public void SelectTop5SelectAllCustomerData(System.Web.UI.WebControls.GridView CustomerOrderGrid)
@@ -681,7 +681,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", signcustomerarr);
+            return 0;
         }
 
         public SqlDataReader SelectCustomerDataByCustomerEmailIDAndCustomerPassword()
@@ -702,7 +702,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", customerarr);
+            return null;
         }
 
         public SqlDataReader SelectCustomerPasswordBCustomerEmailIDForForgetPasword()
@@ -722,7 +722,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", customerarr);
+            return null;
         }
 
         public SqlDataReader SelectCustomerDataByCustomerIDForFront()
@@ -742,7 +742,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerData", custarr);
+            return null;
         }
 
         public int UpdateCustomerDataByCustomerIDfromfrontend()
@@ -772,7 +772,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", customerarr);
+            return 0;
         }
 
         public int UpdateCustomerProfileImageByCustomerID()
@@ -794,7 +794,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerData", proimgarr);
+            return 0;
         }
         #endregion
 

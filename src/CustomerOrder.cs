@@ -206,7 +206,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CustomerOrder", P);
+            return null;
         }
 
        
@@ -230,11 +230,9 @@ namespace Component
             finally
             {
                 P = null;
-                ObjSql = null;
-                ObjEx = null;
 
             }
-            return ObjSql.GetDsetProc1("Mst_Sp_CustomerOrder", P);
+            return null;
         }
 
 
@@ -257,7 +255,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerOrder", P);
+            return 0;
         }
 
         public int SaveNewOrderOfCustomer()
@@ -298,7 +296,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerOrder", P);
+            return 0;
         }
 
         public int UpdateCustomerOnlinePaymentStatus()
@@ -327,7 +325,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerOrder", P);
+            return 0;
         }
 
         public SqlDataReader SelectOrderDetailsByOrderNo()
@@ -350,7 +348,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerOrder", P);
+            return null;
         }
 
         public SqlDataReader SelectCustomerAndBillingMobileNoOrEmailByOrderNo()
@@ -373,7 +371,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_CustomerOrder", P);
+            return null;
         }
         #endregion
 

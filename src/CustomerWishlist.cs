@@ -96,7 +96,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerWishList", P);
+            return 0;
         }
 
 
@@ -121,7 +121,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerWishList", P);
+            return 0;
         }
 
         public DataSet SelectCustomerWishlistByCustomerIDAndWishListID()
@@ -145,7 +145,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CustomerWishList", P);
+            return null;
         }
 
         public DataSet SelectAllWishlistDataByCustomerID()
@@ -167,7 +167,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CustomerWishList", P);
+            return null;
         }
 
         public DataSet SelectAllWishlistData()
@@ -190,7 +190,7 @@ namespace Component
                 
 
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CustomerWishList", P);
+            return null;
         }
 
         public DataSet SelectAllWishlistDataCust()
@@ -213,7 +213,7 @@ namespace Component
 
 
             }
-            return ObjSql.GetDsetProc("Mst_Sp_CustomerWishList", P);
+            return null;
         }
 
         public int DeleteCustomerWishlistByCustomerWishListIDForFrontEnd()
@@ -236,7 +236,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_CustomerWishList", P);
+            return 0;
         }
         #endregion
 

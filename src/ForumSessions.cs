@@ -213,7 +213,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ForumSessions", Pa);
+            return null;
         }
 
         public int SaveNewForumSessions()
@@ -251,7 +251,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ForumSessions", Pa);
+            return 0;
         }
 
         public int UpdateForumSessionsByID()
@@ -289,7 +289,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ForumSessions", Pa);
+            return 0;
         }
 
         public int DeleteForumSessionsByID()
@@ -310,7 +310,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ForumSessions", Pa);
+            return 0;
         }
 
         public int UpdateStatusInBulkByAdmin()
@@ -332,7 +332,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_ForumSessions", Pa);
+            return 0;
         }
 
         public DataSet SelectTop3ActiveUpcomingForumSessionsByDisplayOnHome()
@@ -354,7 +354,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ForumSessions", Pa);
+            return null;
         }
 
         public DataSet SelectAllActiveUpcomingForumSessionsForListing()
@@ -375,7 +375,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ForumSessions", Pa);
+            return null;
         }
         public DataSet SelectAllcalender()
         {
@@ -395,7 +395,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ForumSessions", Pa);
+            return null;
         }
 
         public int SelectForumSessionsIDbyForumSessionsTitleUrl(string ForumSessionsTitleUrl)
@@ -441,7 +441,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_ForumSessions", Pa);
+            return null;
         }
 
         public DataSet SelectTopActiveDataForUserDashboard()
@@ -461,7 +461,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_ForumSessions", Pa);
+            return null;
         }
         #endregion
 

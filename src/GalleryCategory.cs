@@ -170,7 +170,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_GalleryCategory", P);
+            return null;
         }
 
         public int SaveNewGalleryCategory()
@@ -196,7 +196,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", P);
+            return 0;
         }
 
         public int UpdateGalleryCategoryByID()
@@ -223,7 +223,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", P);
+            return 0;
         }
 
         public int UpdateGalleryCategoryDisplayOrder()
@@ -246,7 +246,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", P);
+            return 0;
         }
 
         public int DeletGalleryCategoryByID()
@@ -269,7 +269,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", P);
+            return 0;
         }
 
         public int SelectMaxDisplayOrder()
@@ -290,7 +290,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", P);
+            return 0;
         }
 
         public int UpdateStatusInBulkByAdmin()
@@ -314,7 +314,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_GalleryCategory", P);
+            return 0;
         }
         #endregion
 

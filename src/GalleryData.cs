@@ -206,7 +206,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_Gallery", arrParam);
+            return null;
         }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", arrParam);
+            return 0;
         }
 
         public int UpdateGalleryByID()
@@ -265,7 +265,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", arrParam);
+            return 0;
         }
 
         /// <summary>
@@ -290,7 +290,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", arrParam);
+            return 0;
         }
 
         /// <summary>
@@ -314,7 +314,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", arrParam);
+            return 0;
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", arrParam);
+            return 0;
         }
         //*********method for manage crud by admin section puspose only end******************************
 
@@ -362,7 +362,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Gallery", arrParam);
+            return 0;
         }
         #region "For FrondEnd value assaigned below"
         /// <summary>
@@ -385,7 +385,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Gallery", arrParam);
+            return null;
         }
         #endregion
     }

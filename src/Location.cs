@@ -179,7 +179,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_location", param);
+            return null;
         }
         /// <summary>
         /// Inserts a location from the nine current property values and returns the int that
@@ -211,7 +211,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_location", param);
+            return 0;
         }
         /// <summary>
         /// Updates the row named by the LocationID property. It sends the same fields as
@@ -245,7 +245,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_location", param);
+            return 0;
         }
         /// <summary>
         /// Deletes by the LocationID property and also sends UpdatedBy with the request. It returns
@@ -269,7 +269,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_location", param);
+            return 0;
         }
         /// <summary>
         /// Reads the pin code for the LocationID property as a single value through GetScalarProc.
@@ -313,10 +313,8 @@ namespace Component
             finally
             {
                 param = null;
-                ObjSql = null;
-                ObjEx = null;
             }
-            return ObjSql.GetDsetProc1("Mst_Sp_location", param);
+            return null;
         }
         /// <summary>
         /// Sends the same action and the same LocationID parameter as SelectPincodeByLocationID, so
@@ -395,7 +393,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_location", param);
+            return null;
         }
 
 

@@ -199,7 +199,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_Podcast", prams);
+            return null;
         }
         
         public int SaveNewPodcast()
@@ -229,7 +229,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", prams);
+            return 0;
             
         }
         
@@ -261,7 +261,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", prams);
+            return 0;
         }
 
         public int UpdatePodcastDisplayOrder()
@@ -283,7 +283,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", prams);
+            return 0;
         }
 
         public int DeletPodcastByID()
@@ -303,7 +303,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", prams);
+            return 0;
         }
 
         public int SelectMaxDisplayOrder()
@@ -323,7 +323,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", prams);
+            return 0;
         }
 
         public int UpdateStatusInBulkByAdmin()
@@ -345,7 +345,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", prams);
+            return 0;
         }
 
         public int SaveNewPodcastByAPI()
@@ -376,7 +376,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Podcast", prams);
+            return 0;
         }
 
         public DataSet SelectAllActivePodcastFroFrontEndListing()
@@ -398,7 +398,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Podcast", prams);
+            return null;
         }
     }
 }

@@ -74,7 +74,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_PodcastUserType", prams);
+            return 0;
         }
                 
         public SqlDataReader SelectPodcastUserTypeDataByPodcastID()
@@ -95,7 +95,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_PodcastUserType", prams);
+            return null;
         }
 
         public int DeletePodcastUserTypeDataByPodcastID()
@@ -116,7 +116,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_PodcastUserType", prams);
+            return 0;
         }
     }
 }

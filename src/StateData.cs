@@ -123,7 +123,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_StateData", prams);
+            return null;
         }
         
         public int SaveState()
@@ -149,7 +149,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_StateData", prams);
+            return 0;
             
         }
         
@@ -178,7 +178,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_StateData", prams);
+            return 0;
         }
 
         public int DeleteStateByID()
@@ -200,7 +200,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_StateData", prams);
+            return 0;
         }
 
         public void SelectAllActiveStateForDD(DropDownList DdState, string StateName, string StateID)

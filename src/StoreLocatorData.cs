@@ -189,7 +189,7 @@ namespace Component
                 ObjSql.Disconnect();
             }
 
-            return ObjSql.GetDatareaderProc("Mst_Sp_Storelocator", sqlPara);
+            return null;
         }
 
         public int SaveNewStoreLocator()
@@ -224,7 +224,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Storelocator", sqlPara);
+            return 0;
         }
 
 
@@ -261,7 +261,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Storelocator", sqlPara);
+            return 0;
         }
 
 
@@ -282,7 +282,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Storelocator", sqlPara);
+            return 0;
         }
 
         public DataSet SelectAllStoreLocatorDetails()
@@ -306,7 +306,7 @@ namespace Component
                 ObjSql.Disconnect();
             }
 
-            return ObjSql.GetDsetProc("Mst_Sp_Storelocator", sqlPara);
+            return null;
 
 
         }
@@ -329,7 +329,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Storelocator", sqlPara);
+            return 0;
         }
 
         public int SelectMaxDisplayOrder()
@@ -348,7 +348,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Storelocator", sqlPara);
+            return 0;
         }
 
         #endregion

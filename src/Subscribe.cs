@@ -146,7 +146,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Subscribe", para);
+            return 0;
         }
 
         public DataSet ExportEmailIDsintoExcel()
@@ -164,10 +164,8 @@ namespace Component
             finally
             {
                 para = null;
-                this.ObjSql = null;
-                this.ObjEx = null;
             }
-            return ObjSql.GetDsetProc1("Mst_Sp_Subscribe", para);
+            return null;
         }
 
         //Method of getting All Subscribe User For EmailID
@@ -224,7 +222,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Subscribe", para);
+            return 0;
         }
 
 

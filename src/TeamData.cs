@@ -320,7 +320,7 @@ namespace Component
                 ObjSql.Disconnect();
             }
 
-            return ObjSql.GetDatareaderProc("Mst_Sp_Team", sqlPara);
+            return null;
         }       
         public int SaveNewTeam()
         {
@@ -348,7 +348,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", sqlPara);
+            return 0;
         }
         public int UpdateTeamByID()
         {
@@ -377,7 +377,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", sqlPara);
+            return 0;
         }
         public int UpdateTeamDisplayOrder()
         {
@@ -397,7 +397,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", sqlPara);
+            return 0;
         }
         public int DeletTeamByID()
         {
@@ -416,7 +416,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", sqlPara);
+            return 0;
         }
         public int SelectMaxDisplayOrder()
         {
@@ -434,7 +434,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", sqlPara);
+            return 0;
         }
 
         public int UpdateStatusInBulkByAdmin()
@@ -455,7 +455,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Team", sqlPara);
+            return 0;
         }
         //Method Of Bind All Active Team
         public DataSet SelectAllActiveTeamDataForFrontEndListing()
@@ -474,7 +474,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Team", sqlPara);
+            return null;
         }
         #endregion       
     }

@@ -182,7 +182,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_Testimonial", Params);
+            return null;
         }
         public int SaveNewTestimonial()
         {
@@ -210,7 +210,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", Params);
+            return 0;
         }
         public int UpdateTestimonialByID()
         {
@@ -239,7 +239,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", Params);
+            return 0;
         }
         public int UpdateTestimonialDisplayOrder()
         {
@@ -259,7 +259,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", Params);
+            return 0;
         }
         public int DeletTestimonialByID()
         {
@@ -278,7 +278,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", Params);
+            return 0;
         }
         public int SelectMaxDisplayOrder()
         {
@@ -296,7 +296,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", Params);
+            return 0;
         }
         public int UpdateStatusInBulkByAdmin()
         {
@@ -317,7 +317,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Testimonial", Params);
+            return 0;
         }
 
         public DataSet SelectTop5ActiveTestimonialByDisplayOnHome()
@@ -337,7 +337,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Testimonial", Params);
+            return null;
         }
         public DataSet SelectTop6ActiveTestimonialByDisplayOnConferences()
         {
@@ -356,7 +356,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Testimonial", Params);
+            return null;
         }
 
         public DataSet SelectAllActiveTestimonial()
@@ -376,7 +376,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Testimonial", Params);
+            return null;
         }
 
     }

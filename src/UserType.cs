@@ -146,7 +146,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_UserType", Params);
+            return null;
         }
         public int SaveNewUserType()
         {
@@ -169,7 +169,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", Params);
+            return 0;
         }
         public int UpdateUserTypeByID()
         {
@@ -194,7 +194,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", Params);
+            return 0;
         }
         public int UpdateUserTypeDisplayOrder()
         {
@@ -214,7 +214,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", Params);
+            return 0;
         }
         public int DeletUserTypeByID()
         {
@@ -233,7 +233,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", Params);
+            return 0;
         }
         public int UpdateStatusInBulkByAdmin()
         {
@@ -254,7 +254,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", Params);
+            return 0;
         }
         public int SelectMaxDisplayOrder()
         {
@@ -272,7 +272,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_UserType", Params);
+            return 0;
         }
 
         public DataSet SelectAllUserTypeForAdmin()
@@ -292,7 +292,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_UserType", Params);
+            return null;
         }
         public DataSet SelectAllActiveUserTypeForAdmin()
         {
@@ -311,7 +311,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_UserType", Params);
+            return null;
         }
 
     }

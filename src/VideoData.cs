@@ -289,7 +289,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Video", ParaMeters);
+            return null;
         }
 
         // To get the VideoData rec. by VideoID
@@ -310,7 +310,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDatareaderProc("Mst_Sp_Video", ParaMeters);
+            return null;
         }
 
         // To insert new record
@@ -336,7 +336,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_Video",ParaMeters);
+			return 0;
 		}
 
 		// To update existing record
@@ -364,7 +364,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_Video",ParaMeters);
+			return 0;
 		}
 
 		//To update the Display Order Video
@@ -386,7 +386,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_Video",ParaMeters);
+			return 0;
 		}
 
 
@@ -408,7 +408,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_Video",ParaMeters);
+			return 0;
 		}
 		
 		//To select max display order
@@ -428,7 +428,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_Video",ParaMeters);
+			return 0;
 		}
 
 		//To update Video status in bulk
@@ -450,7 +450,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_Video",ParaMeters);
+			return 0;
 		}
 
         // To save new Video by call form API
@@ -479,7 +479,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.ExcuteProce("Mst_Sp_Video", ParaMeters);
+            return 0;
         }
 
 
@@ -502,7 +502,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Video", ParaMeters);
+            return null;
         }
 
 
@@ -523,7 +523,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Video", ParaMeters);
+            return null;
         }
 
         //To Get Top Active Data
@@ -544,7 +544,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_Video", ParaMeters);
+            return null;
         }
         #endregion
     }

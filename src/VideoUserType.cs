@@ -114,7 +114,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_VideoUserType",ParaMeters);
+			return 0;
 		}
         
 
@@ -136,7 +136,7 @@ namespace Component
 				{
 					ObjSql.Disconnect();
 				}
-				return ObjSql.GetDatareaderProc("Mst_Sp_VideoUserType",ParaMeters);
+				return null;
 			}
 
 		//To delete the user type relationships of a video
@@ -157,7 +157,7 @@ namespace Component
 				{
 					ObjSql.Disconnect();
 				}
-				return ObjSql.ExcuteProce("Mst_Sp_VideoUserType",ParaMeters);
+				return 0;
 			}
         #endregion
     }

@@ -226,7 +226,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.GetDatareaderProc("Mst_Sp_WorkshopCategory",ParaMeters);
+			return null;
 		}
 
 		// To insert new record
@@ -255,7 +255,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory",ParaMeters);
+			return 0;
 		}
 
 		public int UpdateWorkshopCategoryByID()
@@ -285,7 +285,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory",ParaMeters);
+			return 0;
 		}
 
 		//To update the Display Order WorkshopCategory
@@ -307,7 +307,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory",ParaMeters);
+			return 0;
 		}
 
 
@@ -329,7 +329,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory",ParaMeters);
+			return 0;
 		}
 		
 		//To select max display order
@@ -349,7 +349,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory",ParaMeters);
+			return 0;
 		}
 
 		//To update Category  status
@@ -371,7 +371,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_WorkshopCategory",ParaMeters);
+			return 0;
 		}
 
 

@@ -217,7 +217,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.GetDatareaderProc("Mst_Sp_WorkshopData", param);	
+			return null;
         }
 
  
@@ -259,7 +259,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_WorkshopData", param);
+			return 0;
         }
  
 		public int UpdateWorkshopDataByWorkshopID()
@@ -302,7 +302,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}	
-			return ObjSql.ExcuteProce("Mst_Sp_WorkshopData", param);	
+			return 0;
         }
  
 		public int DeleteWorkshopByWorkshopID()
@@ -322,7 +322,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_WorkshopData", param);
+			return 0;
 		}
 
 		public int UpdateStatusInBulkByAdmin()
@@ -343,7 +343,7 @@ namespace Component
 			{
 				ObjSql.Disconnect();
 			}
-			return ObjSql.ExcuteProce("Mst_Sp_WorkshopData", param);
+			return 0;
         }
 
         public DataSet SelectAllActiveWorkshopDataForFrontEndListing()
@@ -364,7 +364,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ObjSql.GetDsetProc("Mst_Sp_WorkshopData", param);
+            return null;
         }
 	}
 }

@@ -39,7 +39,7 @@ namespace Utility
             return Cmd;
         }
 
-        // Runs the command, then frees its parameters, so that a method may send them again
+        // Runs the command, then frees its parameters
         static T Run<T>(SqlCommand Cmd, Func<SqlCommand, T> Work)
         {
             try

@@ -126,6 +126,9 @@ namespace Component.Tests
 
             Assert.Equal(1, Page.DeleteCMSByCMSID());
             Assert.Empty(Read(Page.SelectCMSDataByCMSID()));
+
+            Fails(0, () => new CMSData { CMSTitle = Refused }.SaveNewCMSData());
+            Fails(0, () => new CMSData { CMSTitle = Refused }.UpdateCMSDataByCMSID());
         }
 
         // Job 13
@@ -160,6 +163,8 @@ namespace Component.Tests
 
             Assert.Equal(1, Logo.DeletClientLogoByID());
             Assert.Empty(Read(Logo.SelectClientLogoByID()));
+
+            Fails(0, () => new ClientLogo { ClientLogoName = Refused }.SaveNewClientLogo());
         }
 
         // Job 14
@@ -216,6 +221,8 @@ namespace Component.Tests
 
             Assert.Equal(1, Member.DeletTeamByID());
             Assert.Empty(Read(Member.SelectTeamByID()));
+
+            Fails(0, () => new TeamData { TeamName = Refused }.SaveNewTeam());
         }
 
         // Job 16
@@ -267,6 +274,8 @@ namespace Component.Tests
 
             Assert.Equal(1, Said.DeletTestimonialByID());
             Assert.Empty(Read(Said.SelectTestimonialByID()));
+
+            Fails(0, () => new TestimonialData { TestimonialName = Refused }.SaveNewTestimonial());
         }
 
         // Job 18
@@ -366,6 +375,9 @@ namespace Component.Tests
 
             Assert.Equal(1, Photo.DeletGalleryByID());
             Assert.Empty(Read(Photo.SelectGalleryByID()));
+
+            Fails(0, () => new GalleryData { GalleryName = Refused }.SaveNewGallery());
+            Fails(0, () => new GalleryData { GalleryName = Refused }.UpdateGalleryByID());
         }
 
         // Job 21
@@ -394,6 +406,8 @@ namespace Component.Tests
             var Mine = Rows(Grid).Where(R => ((string)R["EmailID"]).EndsWith(Mail)).ToList();
             Assert.Equal(new object[] { Second, First }, Column(Mine, "SubscribeID"));
             Assert.All(Mine, R => Assert.True(Math.Abs(((DateTime)R["PostedDate"] - DateTime.UtcNow).TotalMinutes) < 5));
+
+            Fails(0, () => new Subscribe { EmailID = Refused }.SaveNewSubscribeData());
         }
 
         // Job 23
@@ -413,11 +427,14 @@ namespace Component.Tests
             var List = new ListBox();
             new Subscribe().SelectAllSubscribeUserDataFormail(List, "EmailID", "SubscribeID");
             Assert.Equal(First.ToString(), List.Items.FindByText("a." + Mail).Value);
-            var Export = Column(new Subscribe().ExportEmailIDsintoExcel(), "EmailID");
+            // The instance serves on after its export
+            var Admin = new Subscribe();
+            var Export = Column(Admin.ExportEmailIDsintoExcel(), "EmailID");
             Assert.Contains("a." + Mail, Export);
             Assert.Contains("b." + Mail, Export);
 
-            Assert.Equal(1, new Subscribe { SubscribeID = First }.DeleteSubscriptionDataBySubscriptionID());
+            Admin.SubscribeID = First;
+            Assert.Equal(1, Admin.DeleteSubscriptionDataBySubscriptionID());
             new Subscribe().SelectAllSubscriptiondata(Grid);
             Assert.DoesNotContain("a." + Mail, Column(Grid, "EmailID"));
         }

@@ -69,6 +69,20 @@ namespace Component.Tests
         {
             return List.Items.Cast<ListItem>().Select(Item => Item.Text).ToList();
         }
+
+        // Text that PostgreSQL refuses, for it holds a NUL character, so that the procedure fails
+        protected const string Refused = "Bad\0Name";
+
+        // The procedure fails: its error is published, and the caller gets the fallback, with the
+        // call not repeated
+        protected static void Fails<T>(T Fallback, Func<T> Call)
+        {
+            using (var Log = new Published())
+            {
+                Assert.Equal(Fallback, Call());
+                Assert.Contains(Log.Messages, M => M.Contains("0x00"));
+            }
+        }
     }
 
     // Records what is published through Trace, for the tests of the error path

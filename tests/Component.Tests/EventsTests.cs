@@ -113,6 +113,10 @@ namespace Component.Tests
 
             Assert.Equal(1, Conference.DeleteConferenceByConferenceID());
             Assert.Empty(Read(Conference.SelectConferenceDataByConferenceID()));
+
+            Fails(0, () => new ConferenceData { ConferenceTitle = Refused }.SaveNewConferenceData());
+            Fails(0, () => new ConferenceData { ConferenceTitle = Refused }.UpdateConferenceDataByConferenceID());
+            Fails(0, () => new ConferenceData { ConferenceTitle = Refused }.UpdateStatusInBulkByAdmin());
         }
 
         // Job 38
@@ -202,6 +206,8 @@ namespace Component.Tests
 
             Assert.Equal(1, Category.DeletWorkshopCategoryByID());
             Assert.Empty(Read(Category.SelectWorkshopCategoryByID()));
+
+            Fails(0, () => new WorkshopCategory { WorkshopCategoryName = Refused }.SaveNewWorkshopCategory());
         }
 
         // Job 40
@@ -239,6 +245,8 @@ namespace Component.Tests
 
             Assert.Equal(1, Workshop.DeleteWorkshopByWorkshopID());
             Assert.Empty(Read(Workshop.SelectWorkshopDataByWorkshopID()));
+
+            Fails(0, () => new WorkshopData { WorkshopTitle = Refused }.SaveNewWorkshopData());
         }
 
         // Job 41
@@ -293,6 +301,9 @@ namespace Component.Tests
             Assert.Equal(1, new ForumSessions { ForumSessionsID = First }.DeleteForumSessionsByID());
             Assert.Equal(1, Session.DeleteForumSessionsByID());
             Assert.Empty(Read(Session.SelectForumSessionsDataByID()));
+
+            Fails(0, () => new ForumSessions { ForumSessionsTitle = Refused }.SaveNewForumSessions());
+            Fails(0, () => new ForumSessions { ForumSessionsTitle = Refused }.UpdateForumSessionsByID());
         }
 
         // Saves the forum sessions (title suffix, days from today, active, on home, for users only) and returns their IDs
@@ -415,6 +426,8 @@ namespace Component.Tests
 
             Assert.Equal(1, Podcast.DeletPodcastByID());
             Assert.Empty(Read(Podcast.SelectPodcastByID()));
+
+            Fails(0, () => new PodcastData { PodcastName = Refused }.SaveNewPodcast());
         }
 
         // Job 45
@@ -434,6 +447,8 @@ namespace Component.Tests
             Assert.Equal(Name + " B", Row["PodcastName"]);
             Assert.Equal(Posted, Row["PostedDate"]);
             Assert.Equal("feed", Row["UpdatedBy"]);
+
+            Fails(0, () => new PodcastData { PodcastName = Refused }.SaveNewPodcastByAPI());
         }
 
         // Job 46

@@ -75,6 +75,8 @@ namespace Component.Tests
             Type.UserTypeID = First;
             Assert.Equal(1, Type.DeletUserTypeByID());
             Assert.Empty(Read(Type.SelectUserTypeByID()));
+
+            Fails(0, () => new UserType { UserTypeName = Refused }.SaveNewUserType());
         }
 
         [Fact]
@@ -121,6 +123,8 @@ namespace Component.Tests
             Category.AnalysisAndOpinionPaperCategoryID = First;
             Assert.Equal(1, Category.DeletAnalysisAndOpinionPaperCategoryByID());
             Assert.Empty(Read(Category.SelectAnalysisAndOpinionPaperCategoryByID()));
+
+            Fails(0, () => new AnalysisAndOpinionPaperCategory { AnalysisAndOpinionPaperCategoryName = Refused }.SaveNewAnalysisAndOpinionPaperCategory());
         }
 
         [Fact]
@@ -174,6 +178,8 @@ namespace Component.Tests
             Assert.Equal(0, Read(Paper.SelectAnalysisAndOpinionPaperDataByAnalysisAndOpinionPaperID()).Single()["ActiveStatus"]);
             Assert.Equal(1, Paper.DeleteAnalysisAndOpinionPaperByAnalysisAndOpinionPaperID());
             Assert.Empty(Read(Paper.SelectAnalysisAndOpinionPaperDataByAnalysisAndOpinionPaperID()));
+
+            Fails(0, () => new AnalysisAndOpinionPaperData { AnalysisAndOpinionPaperTitle = Refused }.SaveNewAnalysisAndOpinionPaperData());
         }
 
         [Fact]
@@ -285,6 +291,8 @@ namespace Component.Tests
             Category.ConclusionPaperCategoryID = First;
             Assert.Equal(1, Category.DeletConclusionPaperCategoryByID());
             Assert.Empty(Read(Category.SelectConclusionPaperCategoryByID()));
+
+            Fails(0, () => new ConclusionPaperCategory { ConclusionPaperCategoryName = Refused }.SaveNewConclusionPaperCategory());
         }
 
         [Fact]
@@ -323,6 +331,9 @@ namespace Component.Tests
             Assert.Equal(0, Read(Paper.SelectConclusionPaperDataByConclusionPaperID()).Single()["ActiveStatus"]);
             Assert.Equal(1, Paper.DeleteConclusionPaperByConclusionPaperID());
             Assert.Empty(Read(Paper.SelectConclusionPaperDataByConclusionPaperID()));
+
+            Fails(0, () => new ConclusionPaperData { ConclusionPaperTitle = Refused }.SaveNewConclusionPaperData());
+            Fails(0, () => new ConclusionPaperData { ConclusionPaperTitle = Refused }.UpdateConclusionPaperDataByConclusionPaperID());
         }
 
         [Fact]
@@ -341,6 +352,8 @@ namespace Component.Tests
             Assert.Equal(Title + " B", Row["ConclusionPaperTitle"]);
             Assert.Equal(1, Row["DisplayForUserOrPublic"]);
             Assert.Equal("m", Row["MetaTitle"]);
+
+            Fails(0, () => new ConclusionPaperData { ConclusionPaperTitle = Refused }.SaveNewConclusionPaperDataByAPI());
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Web.UI.WebControls;
 using Xunit;
@@ -44,6 +43,8 @@ namespace Component.Tests
 
             Assert.Equal(1, Country.DeleteCountryByID());
             Assert.Empty(Read(Country.SelectCountryByCountryID()));
+
+            Fails(0, () => new Country { CountryName = Refused }.UpdateCountry());
         }
 
         [Fact]
@@ -58,15 +59,13 @@ namespace Component.Tests
         }
 
         [Fact]
-        public void AFailedCallIsPublishedAndItsRepeatReachesTheCaller()
+        public void AFailedCallIsPublishedAndGivesZero()
         {
-            // PostgreSQL refuses the NUL character in text, so the procedure fails
-            var Country = new Country { CountryName = "Bad\0Name", ActiveStatus = 1 };
+            var Country = new Country { CountryName = Refused, ActiveStatus = 1 };
             using (var Log = new Published())
             {
-                var Ex = Assert.Throws<SqlException>(() => Country.SaveCountry());
-                Assert.Contains("0x00", Ex.Errors[0].Message);
-                Assert.Contains(Log.Messages, M => M.Contains("Error in procedure SaveCountry()"));
+                Assert.Equal(0, Country.SaveCountry());
+                Assert.Contains(Log.Messages, M => M.Contains("Error in procedure SaveCountry()") && M.Contains("0x00"));
             }
         }
 
@@ -136,6 +135,8 @@ namespace Component.Tests
 
             Assert.Equal(1, State.DeleteStateByID());
             Assert.Empty(Read(State.SelectStateByStateID()));
+
+            Fails(0, () => new StateData { StateName = Refused }.SaveState());
         }
 
         [Fact]
@@ -174,6 +175,9 @@ namespace Component.Tests
 
             Assert.Equal(1, City.DeleteCityByID());
             Assert.Empty(Read(City.SelectCityByCityID()));
+
+            Fails(0, () => new CityData { CityName = Refused }.SaveCity());
+            Fails(0, () => new CityData { CityName = Refused }.UpdateCity());
         }
 
         [Fact]
@@ -226,12 +230,16 @@ namespace Component.Tests
             Location.SelectAllActiveLocationForDD(Active, "LocationName", "LocationID");
             Assert.Equal(new[] { Name + " A" }, Texts(Active));
 
-            var Sheet = Rows(new Location().ExportEmailIDsintoExcel()).Where(R => ((string)R["LocationName"]).StartsWith(Name)).ToList();
+            // The instance serves on after its export
+            var Sheet = Rows(Location.ExportEmailIDsintoExcel()).Where(R => ((string)R["LocationName"]).StartsWith(Name)).ToList();
             Assert.Equal(new[] { Name + " B2", Name + " A" }, Sheet.Select(R => (string)R["LocationName"]));
             Assert.All(Sheet, R => Assert.Equal(CityName + "/" + StateName, R["CityName"] + "/" + R["StateName"]));
 
             Assert.Equal(1, Location.DeleteLocationByLocationID());
             Assert.Empty(Read(Location.SelectLocationByLocationID()));
+
+            Fails(0, () => new Location { LocationName = Refused }.SaveLocation());
+            Fails(0, () => new Location { LocationName = Refused }.UpdateLocation());
         }
 
         [Fact]
@@ -286,6 +294,9 @@ namespace Component.Tests
 
             Assert.Equal(1, Store.DeletStoreLocatorByStoreLocatorID());
             Assert.Empty(Read(Store.SelectStoreLocatorStoreLocatorID()));
+
+            Fails(0, () => new StoreLocatorData { StoreLocatorTitle = Refused }.SaveNewStoreLocator());
+            Fails(0, () => new StoreLocatorData { StoreLocatorTitle = Refused }.UpdateStoreLocatorBYStoreLocatorID());
         }
 
         [Fact]

@@ -121,6 +121,10 @@ namespace Component.Tests
 
             Assert.Equal(1, Report.DeleteBestSellingReportByBestSellingReportID());
             Assert.Empty(Read(Report.SelectBestSellingReportDataByBestSellingReportID()));
+
+            Fails(0, () => new BestSellingReportData { BestSellingReportTitle = Refused }.SaveNewBestSellingReportData());
+            Fails(0, () => new BestSellingReportData { BestSellingReportTitle = Refused }.UpdateBestSellingReportDataByBestSellingReportID());
+            Fails(0, () => new BestSellingReportData { BestSellingReportTitle = Refused }.UpdateStatusInBulkByAdmin());
         }
 
         [Fact]
@@ -165,6 +169,8 @@ namespace Component.Tests
             {
                 Assert.Equal(Pair.Value, Row[Pair.Key]);
             }
+
+            Fails(0, () => new CustomerData { CustomerName = Refused }.SaveNewUserSignupData());
         }
 
         [Fact]
@@ -277,6 +283,10 @@ namespace Component.Tests
             int Third = SignUp(Name + " C", "pc", 1);
             Assert.Equal(2, new CustomerData { WhereIDData = Second + "," + Third }.DeleteDataByAjaxType());
             Assert.Empty(Rows(new CustomerData { CustomerName = Name }.SelectAllDataCustomerDataBYAjax()));
+
+            Fails<DataSet>(null, () => new CustomerData { CustomerName = Refused }.SelectAllDataCustomerDataBYAjax());
+            Fails(0, () => new CustomerData { WhereIDData = Refused }.UpdateDataStatusByAjaxType());
+            Fails(0, () => new CustomerData { CustomerName = Refused }.UpdateCustomerDataByCustomerIDAdmin());
         }
 
         [Fact]
@@ -337,6 +347,8 @@ namespace Component.Tests
             Assert.Equal("922", Row["CustomerMobileNo"]);
             Assert.Equal("b@mail", Row["CustomerEmailID"]);
             Assert.Empty(Read(new CustomerOrder { OrderNo = -1 }.SelectCustomerAndBillingMobileNoOrEmailByOrderNo()));
+
+            Fails(0, () => new CustomerOrder { CustomerName = Refused }.SaveNewOrderOfCustomer());
         }
 
         [Fact]
@@ -357,7 +369,11 @@ namespace Component.Tests
             Assert.Empty(Mine(new CustomerOrder { OrderNo = First, TransactionStatus = Status }));
 
             Func<CustomerOrder, List<object>> Exported = O => Column(Rows(O.ExportEmailIDsintoExcel()).Where(R => ((string)R["CustomerName"]).StartsWith(Name)), "CustomerEmailID");
-            Assert.Equal(new object[] { Name + " B@mail", Name + " A@mail" }, Exported(new CustomerOrder()));
+            // The instance serves on after its export, and a failed export gives no DataSet
+            var Admin = new CustomerOrder();
+            Assert.Equal(new object[] { Name + " B@mail", Name + " A@mail" }, Exported(Admin));
+            Assert.Equal(new object[] { Second, First }, Mine(Admin));
+            Fails<DataSet>(null, new CustomerOrder { TransactionStatus = Refused }.ExportEmailIDsintoExcel);
             Assert.Equal(new object[] { Name + " B@mail" }, Exported(new CustomerOrder { TransactionStatus = Status }));
         }
 
