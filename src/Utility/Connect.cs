@@ -39,19 +39,6 @@ namespace Utility
             return Cmd;
         }
 
-        // Runs the command, then frees its parameters
-        static T Run<T>(SqlCommand Cmd, Func<SqlCommand, T> Work)
-        {
-            try
-            {
-                return Work(Cmd);
-            }
-            finally
-            {
-                Cmd.Parameters.Clear();
-            }
-        }
-
         public void Disconnect()
         {
             if (ObjCon.State != ConnectionState.Closed)
@@ -63,7 +50,7 @@ namespace Utility
         // The first column of the first row, as int; 0 when the procedure returns none
         public int ExcuteProce(string ProcName, SqlParameter[] Params)
         {
-            object Result = Run(Command(ProcName, Params), Cmd => Cmd.ExecuteScalar());
+            object Result = Command(ProcName, Params).ExecuteScalar();
             return Result == null || Result == DBNull.Value ? 0 : Convert.ToInt32(Result);
         }
 
@@ -74,7 +61,7 @@ namespace Utility
             Con.Open();
             try
             {
-                return Run(Command(Con, ProcName, Params), Cmd => Cmd.ExecuteReader(CommandBehavior.CloseConnection));
+                return Command(Con, ProcName, Params).ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch
             {
@@ -100,7 +87,7 @@ namespace Utility
 
         public string GetScalarProc(string ProcName, SqlParameter[] Params)
         {
-            return Convert.ToString(Run(Command(ProcName, Params), Cmd => Cmd.ExecuteScalar()));
+            return Convert.ToString(Command(ProcName, Params).ExecuteScalar());
         }
 
         // Binds the rows with a first column SNO numbering them from 1
@@ -138,14 +125,14 @@ namespace Utility
         static DataSet Fill(SqlCommand Cmd)
         {
             DataSet Ds = new DataSet();
-            Run(Cmd, C => new SqlDataAdapter(C).Fill(Ds));
+            new SqlDataAdapter(Cmd).Fill(Ds);
             return Ds;
         }
 
         static DataTable Table(SqlCommand Cmd)
         {
             DataTable Dt = new DataTable();
-            Run(Cmd, C => new SqlDataAdapter(C).Fill(Dt));
+            new SqlDataAdapter(Cmd).Fill(Dt);
             return Dt;
         }
     }
