@@ -418,8 +418,6 @@ namespace Component
         /// </summary>
         public int SelectAnalysisAndOpinionPaperCategoryIDbyCategoryNameURL(string AnalysisAndOpinionPaperCategoryNameURL)
         {
-            // Starts at 0 so that a failure in the try returns 0.
-            int id = 0;
             SqlParameter[] param = new SqlParameter[2];
 
             try
@@ -428,11 +426,8 @@ namespace Component
                 param[1] = new SqlParameter("@AnalysisAndOpinionPaperCategoryNameURL", AnalysisAndOpinionPaperCategoryNameURL);
 
                 // Convert.ToInt32 maps a null scalar to 0. A DBNull or non-numeric result throws,
-                // the catch publishes it, and the method returns the 0 set above; a scalar of 12
-                // returns 12.
-                id = Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_AnalysisAndOpinionPaperCategory", param));
-
-                return id;
+                // the catch publishes it, and the method returns 0; a scalar of 12 returns 12.
+                return Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_AnalysisAndOpinionPaperCategory", param));
             }
             catch (Exception ex)
             {
@@ -444,7 +439,7 @@ namespace Component
             }
             // Reached only after the catch; as in the other methods, nothing is called again
             // here.
-            return id;
+            return 0;
         }
 
         #endregion public function defination

@@ -423,14 +423,12 @@ namespace Component
 
         public int SelectanalysisPaperCategoryIDbyCategoryNameURL(string ConclusionPaperCategoryNameURL)
         {
-            int response = 0;
             SqlParameter[] param = new SqlParameter[2];
             try
             {
                 param[0] = new SqlParameter("@Action", "SelectAnalysisAndOpinionPaperCategoryIDbyCategoryNameURL");
                 param[1] = new SqlParameter("@ConclusionPaperCategoryNameURL", ConclusionPaperCategoryNameURL);
-                response = Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ConclusionPaperCategory", param));
-                return response;
+                return Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ConclusionPaperCategory", param));
             }
             catch (Exception ex)
             {
@@ -441,13 +439,12 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return response;
+            return 0;
 
         }
 
         public int SelectAnalysisAndOpinionPaperIDbyCategoryIDAndNameURL(string AnalysisAndOpinionPaperTitleURL)
         {
-            int response = 0;
             SqlParameter[] param = new SqlParameter[4];
             try
             {
@@ -455,8 +452,7 @@ namespace Component
                 param[1] = new SqlParameter("@AnalysisAndOpinionPaperCategoryID", AnalysisAndOpinionPaperCategoryID);
                 param[2] = new SqlParameter("@AnalysisAndOpinionPaperTitleURL", AnalysisAndOpinionPaperTitleURL);
                 param[3] = new SqlParameter("@DisplayForUserOrPublic", DisplayForUserOrPublic);
-                response = Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_AnalysisAndOpinionPaperData", param));
-                return response;
+                return Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_AnalysisAndOpinionPaperData", param));
             }
             catch (Exception ex)
             {
@@ -467,7 +463,7 @@ namespace Component
                 ObjSql.Disconnect();
 
             }
-            return response;
+            return 0;
 
         }
 

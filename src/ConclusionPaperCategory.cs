@@ -357,14 +357,12 @@ namespace Component
         /// <returns></returns>
         public int SelectConclusionPaperCategoryIDbyCategoryNameURL(string ConclusionPaperCategoryNameURL)
         {
-                int ConclusionPaperCategoryID = 0;
                 SqlParameter[] sqlpara = new SqlParameter[2];
                 try
                 {
                     sqlpara[0] = new SqlParameter("@Action", "SelectConclusionPaperCategoryIDbyCategoryNameURL");
                     sqlpara[1] = new SqlParameter("@ConclusionPaperCategoryNameURL", ConclusionPaperCategoryNameURL);
-                    ConclusionPaperCategoryID = Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ConclusionPaperCategory", sqlpara));
-                    return ConclusionPaperCategoryID;
+                    return Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ConclusionPaperCategory", sqlpara));
                 }
                 catch (Exception exp)
                 {
@@ -374,7 +372,7 @@ namespace Component
                 {
                     ObjSql.Disconnect();
                 }
-                return ConclusionPaperCategoryID;
+                return 0;
         }
         #endregion
 

@@ -415,7 +415,6 @@ namespace Component
         }
         public int SelectConclusionPaperIDbyCategoryIDAndNameURL(string ConclusionPaperTitleURL)
         {
-            int Result = 0;
             SqlParameter[] param = new SqlParameter[4];
             try
             {
@@ -424,8 +423,7 @@ namespace Component
                 param[2] = new SqlParameter("@ConclusionPaperCategoryID", ConclusionPaperCategoryID);
                 param[3] = new SqlParameter("@ConclusionPaperTitleURL", ConclusionPaperTitleURL);
 
-                Result = Convert.ToInt32( ObjSql.GetScalarProc("Mst_Sp_ConclusionPaperData", param));
-                return Result;
+                return Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ConclusionPaperData", param));
             }
             catch (Exception exp)
             {
@@ -435,7 +433,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return Result;
+            return 0;
         }
         public SqlDataReader SelectConclusionPaperDataForFrontEndByConclusionPaperID()
         {

@@ -401,15 +401,13 @@ namespace Component
         public int SelectForumSessionsIDbyForumSessionsTitleUrl(string ForumSessionsTitleUrl)
         {
 
-            int ResultOut = 0;
             SqlParameter[] Pa = new SqlParameter[3];
             try
             {
                 Pa[0] = new SqlParameter("@Action", "SelectForumSessionsIDbyForumSessionsTitleUrl");
                 Pa[1] = new SqlParameter("@ForumSessionsTitleUrl", ForumSessionsTitleUrl);
                 Pa[2] = new SqlParameter("@DisplayForUserOrPublic", DisplayForUserOrPublic);
-                ResultOut = Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ForumSessions", Pa));
-                return ResultOut;
+                return Convert.ToInt32(ObjSql.GetScalarProc("Mst_Sp_ForumSessions", Pa));
             }
             catch (Exception ex)
             {
@@ -419,7 +417,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return ResultOut;
+            return 0;
         }
 
         public SqlDataReader SelectForumSessionsDataForFrontEndByForumSessionsID()

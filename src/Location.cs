@@ -276,16 +276,14 @@ namespace Component
         /// </summary>
         public string SelectPincodeByLocationID()
         {
-            // Starts empty so that, when the call throws, the method returns an empty string after
-            // the error is published.
-            string strLocationPinCode = string.Empty;
+            // When the call throws, the method returns an empty string after the error is
+            // published.
             SqlParameter[] param = new SqlParameter[2];
             try
             {
                 param[0] = new SqlParameter("@Action", "SelectPincodeByLocationID");
                 param[1] = new SqlParameter("@LocationID", LocationID);
-                strLocationPinCode = ObjSql.GetScalarProc("Mst_Sp_location", param);
-                return strLocationPinCode;
+                return ObjSql.GetScalarProc("Mst_Sp_location", param);
             }
             catch (Exception ex)
             {
@@ -295,7 +293,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return strLocationPinCode;
+            return string.Empty;
         }
         public DataSet ExportEmailIDsintoExcel()
         {
@@ -323,14 +321,12 @@ namespace Component
         /// </summary>
         public string SelectPincodeByLocationID1()
         {
-            string strLocationPinCode = string.Empty;
             SqlParameter[] param = new SqlParameter[2];
             try
             {
                 param[0] = new SqlParameter("@Action", "SelectPincodeByLocationID");
                 param[1] = new SqlParameter("@LocationID", LocationID);
-                strLocationPinCode = ObjSql.GetScalarProc("Mst_Sp_location", param);
-                return strLocationPinCode;
+                return ObjSql.GetScalarProc("Mst_Sp_location", param);
             }
             catch (Exception ex)
             {
@@ -340,7 +336,7 @@ namespace Component
             {
                 ObjSql.Disconnect();
             }
-            return strLocationPinCode;
+            return string.Empty;
         }
         /// <summary>
         /// Fills the drop-down from the SelectAllActiveLocationForDD action. StateID and CityID
