@@ -153,7 +153,7 @@ namespace Component
             set { _AnalysisAndOpinionPaperContentID = value; }
         }
 
-        public void SelectAllAnalysisAndOpinionPaperByAnalysisAndOpinionPaperCategoryIDorNot(GridView AnalysisAndOpinionPaperCategoryGrid)
+        public void SelectAllAnalysisAndOpinionPaperByAnalysisAndOpinionPaperCategoryIDorNot(GridView AnalysisAndOpinionPaperGrid)
         {
             SqlParameter[] param = new SqlParameter[3];
             try
@@ -161,7 +161,7 @@ namespace Component
                 param[0] = new SqlParameter("@Action", "SelectAllAnalysisAndOpinionPaperByAnalysisAndOpinionPaperCategoryIDorNot");
                 param[1] = new SqlParameter("@AnalysisAndOpinionPaperTitle", AnalysisAndOpinionPaperTitle);
                 param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                ObjSql.GdBind_SNO(AnalysisAndOpinionPaperCategoryGrid, "Mst_Sp_AnalysisAndOpinionPaperData", param);
+                ObjSql.GdBind_SNO(AnalysisAndOpinionPaperGrid, "Mst_Sp_AnalysisAndOpinionPaperData", param);
             }
             catch (Exception ex)
             {

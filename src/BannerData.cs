@@ -86,14 +86,14 @@ namespace Component
         #endregion
 
         #region Procedure
-        public void SelectAllBannerDataForAdmin(GridView BlogCategoryGrid)
+        public void SelectAllBannerDataForAdmin(GridView BannerGrid)
         {
             SqlParameter[] paramArray = new SqlParameter[2];
             try
             {
                 paramArray[0] = new SqlParameter("@Action", "SelectAllBannerDataForAdmin");
                 paramArray[1] = new SqlParameter("@BannerType", BannerType);
-                ObjSql.GdBind_SNO(BlogCategoryGrid, "Mst_Sp_BannerData", paramArray);
+                ObjSql.GdBind_SNO(BannerGrid, "Mst_Sp_BannerData", paramArray);
             }
             catch (Exception ex)
             {

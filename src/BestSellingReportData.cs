@@ -215,7 +215,7 @@ namespace Component
         /// To Bind All BestSellingReport To Grid
         /// </summary>
 
-        public void SelectAllBestSellingReportByBestSellingReportCategoryIDorNot(System.Web.UI.WebControls.GridView BestSellingReportCategoryGrid)
+        public void SelectAllBestSellingReportByBestSellingReportCategoryIDorNot(System.Web.UI.WebControls.GridView BestSellingReportGrid)
         {
             // Array length must match the number of slots filled below, so adding a parameter
             // means growing this size too.
@@ -231,7 +231,7 @@ namespace Component
                 _arrPara[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
                 // The grid is passed in and bound by the helper, so this method returns nothing
                 // and the caller sees the result only in the grid.
-                ObjSql.GdBind_SNO(BestSellingReportCategoryGrid, "Mst_Sp_BestSellingReportData", _arrPara);
+                ObjSql.GdBind_SNO(BestSellingReportGrid, "Mst_Sp_BestSellingReportData", _arrPara);
             }
             catch (Exception ex)
             {

@@ -159,7 +159,7 @@ namespace Component
 		#endregion
 
 		#region EveryOperationRelatedToBindDropdown
-		public void SelectAllCMSByCMSCMSIDorNot(GridView CMSCMSGrid)
+		public void SelectAllCMSByCMSCMSIDorNot(GridView CMSGrid)
 		{
 			SqlParameter[] Param = new SqlParameter[2];
 			try
@@ -167,7 +167,7 @@ namespace Component
 				Param[0] = new SqlParameter("@Action", "SelectAllCMSByCMSCMSIDorNot");
                 Param[1] = new SqlParameter("@UpdatedBy", this.UpdatedBy);
 
-				ObjSql.GdBind_SNO(CMSCMSGrid, "Mst_Sp_CMSData", Param);
+				ObjSql.GdBind_SNO(CMSGrid, "Mst_Sp_CMSData", Param);
 			}
 			catch (Exception Ex)
 			{
@@ -178,13 +178,13 @@ namespace Component
 				ObjSql.Disconnect();
 			}
 		}
-		public void SelectAllCMSForDD(DropDownList DdBlogCMS, string CMSTitle, string CMSID)
+		public void SelectAllCMSForDD(DropDownList DdCMS, string CMSTitle, string CMSID)
 		{
 			SqlParameter[] Param = new SqlParameter[1];
 			try
 			{
 				Param[0] = new SqlParameter("@Action", "SelectAllCMSForDD");
-				ObjSql.DdBing(DdBlogCMS, "Mst_Sp_CMSData", "CMSTitle", "CMSID", Param);
+				ObjSql.DdBing(DdCMS, "Mst_Sp_CMSData", "CMSTitle", "CMSID", Param);
 			}
 			catch (Exception Ex)
 			{

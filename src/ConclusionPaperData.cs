@@ -144,7 +144,7 @@ namespace Component
         }
 
         #endregion
-        public void SelectAllConclusionPaperByConclusionPaperCategoryIDorNot(GridView ConclusionPaperCategoryGrid)
+        public void SelectAllConclusionPaperByConclusionPaperCategoryIDorNot(GridView ConclusionPaperGrid)
         {
             SqlParameter[] param = new SqlParameter[3];
             try
@@ -155,7 +155,7 @@ namespace Component
                 param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
                
              
-                ObjSql.GdBind_SNO(ConclusionPaperCategoryGrid, "Mst_Sp_ConclusionPaperData", param);
+                ObjSql.GdBind_SNO(ConclusionPaperGrid, "Mst_Sp_ConclusionPaperData", param);
             }
             catch (Exception exp)
             {

@@ -213,7 +213,7 @@ namespace Component
         /// and UpdatedBy go with the action, so set those before calling, or they go as empty
         /// strings.
         /// </summary>
-        public void SelectAllConferenceByConferenceCategoryIDorNot(GridView ConferenceCategoryGrid)
+        public void SelectAllConferenceByConferenceCategoryIDorNot(GridView ConferenceGrid)
         {
             // Three slots, indices 0 to 2; the array size must match the number of parameters
             // filled below.
@@ -225,7 +225,7 @@ namespace Component
                 Params[0] = new SqlParameter("@Action", "SelectAllConferenceByConferenceCategoryIDorNot");
                 Params[1] = new SqlParameter("@ConferenceTitle", ConferenceTitle);
                 Params[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                ObjSql.GdBind_SNO(ConferenceCategoryGrid, "Mst_Sp_ConferenceData", Params);
+                ObjSql.GdBind_SNO(ConferenceGrid, "Mst_Sp_ConferenceData", Params);
             }
             catch (Exception ex)
             {

@@ -635,13 +635,13 @@ namespace Component
             return null;
         }
 
-        public void SelectTop5SelectAllCustomerData(System.Web.UI.WebControls.GridView CustomerOrderGrid)
+        public void SelectTop5SelectAllCustomerData(System.Web.UI.WebControls.GridView GvCustomer)
         {
             SqlParameter[] arr = new SqlParameter[1];
             try
             {
                 arr[0] = new SqlParameter("@Action", "SelectTop5SelectAllCustomerData"); 
-                ObjSql.GdBind_SNO(CustomerOrderGrid, "Mst_Sp_CustomerData", arr);
+                ObjSql.GdBind_SNO(GvCustomer, "Mst_Sp_CustomerData", arr);
             }
             catch (Exception ex)
             {

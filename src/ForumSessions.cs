@@ -175,7 +175,7 @@ namespace Component
 
 
         #region Session Master
-        public void SelectAllForumSessions(GridView GvYouTubeVideo)
+        public void SelectAllForumSessions(GridView ForumSessionsGrid)
         {
             SqlParameter[] Pa = new SqlParameter[3];
             try
@@ -184,7 +184,7 @@ namespace Component
                 Pa[1] = new SqlParameter("@ForumSessionsTitle", ForumSessionsTitle);
                 Pa[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
 
-                ObjSql.GdBind_SNO(GvYouTubeVideo, "Mst_Sp_ForumSessions", Pa);
+                ObjSql.GdBind_SNO(ForumSessionsGrid, "Mst_Sp_ForumSessions", Pa);
             }
             catch (Exception ex)
             {

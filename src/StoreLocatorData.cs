@@ -152,13 +152,13 @@ namespace Component
 
         #region" Method"
 
-        public void SelectAllStoreLocator(GridView foramCommentGrid)
+        public void SelectAllStoreLocator(GridView StoreLocatorGrid)
         {
             SqlParameter[] sqlPara = new SqlParameter[1];
             try
             {
                 sqlPara[0] = new SqlParameter("@Action", "SelectAllStoreLocator");
-                ObjSql.GdBind_SNO(foramCommentGrid, "Mst_Sp_Storelocator", sqlPara);
+                ObjSql.GdBind_SNO(StoreLocatorGrid, "Mst_Sp_Storelocator", sqlPara);
             }
             catch (Exception ex)
             {

@@ -175,7 +175,7 @@ namespace Component
 
 		
 
-		public void SelectAllWorkshopByWorkshopCategoryIDorNot(GridView WorkshopCategoryGrid)
+		public void SelectAllWorkshopByWorkshopCategoryIDorNot(GridView WorkshopGrid)
 		{
 			SqlParameter[] param = new SqlParameter[3];
             
@@ -185,7 +185,7 @@ namespace Component
 				param[0] = new SqlParameter("@Action", "SelectAllWorkshopByWorkshopCategoryIDorNot");
 				param[1] = new SqlParameter("@WorkshopTitle", WorkshopTitle);
 				param[2] = new SqlParameter("@UpdatedBy", UpdatedBy);
-                ObjSql.GdBind_SNO(WorkshopCategoryGrid, "Mst_Sp_WorkshopData", param);
+                ObjSql.GdBind_SNO(WorkshopGrid, "Mst_Sp_WorkshopData", param);
 			}
 
 			catch (Exception ee)
